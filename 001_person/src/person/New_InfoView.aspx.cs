@@ -1,0 +1,96 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Web;
+using System.Web.SessionState;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+using System.Data.SqlClient;
+
+namespace person
+{
+	public class New_InfoView : System.Web.UI.Page , System.Web.SessionState.IRequiresSessionState
+	{
+		protected System.Web.UI.WebControls.DataGrid DataGrid1;
+		protected System.Web.UI.WebControls.Label lbl_noResult;
+		protected System.Web.UI.WebControls.Label lbl_count;
+		protected System.Web.UI.WebControls.TextBox tbx_pgId;
+		protected System.Web.UI.WebControls.TextBox tbx_pgName;
+		protected System.Web.UI.WebControls.ImageButton ImageButton1;
+		protected System.Web.UI.HtmlControls.HtmlForm Form1;
+		protected new System.Web.Profile.DefaultProfile Profile {
+			get { return ((System.Web.Profile.DefaultProfile)(this.Context.Profile)); }
+		}
+		new protected System.Web.HttpApplication ApplicationInstance {
+			get { return this.Context.ApplicationInstance; }
+		}
+
+		#region Web Form Designer generated code
+
+		 
+		 protected void Page_Load(object sender, System.EventArgs e)
+		 {
+			 if(!IsPostBack)
+			 {
+				 if(Request.Params["id"]!=null)
+				 {
+					 String sqlStr = "delete   tblNew where id=@id";
+					 SqlConnection conn = DB.createConn();
+					 conn.Open();
+					 SqlCommand cmd = new SqlCommand(sqlStr,conn);
+					 cmd.Parameters.AddWithValue("@id", Request.Params["id"]);
+					 cmd.ExecuteNonQuery();
+				 }
+				 BindGrid();
+			 }
+		 }
+
+		 override protected void OnInit(EventArgs e) {InitializeComponent(); base.OnInit(e);}
+		private void InitializeComponent()
+		{    
+		}
+		#endregion
+
+		 
+		private void BindGrid(){
+			DataSet ds=new DataSet();
+			SqlConnection conn = DB.createConn();
+			SqlDataAdapter da=new SqlDataAdapter("select * from tblNew",conn);
+			da.Fill(ds,"tblNew");
+			DataTable tb=ds.Tables["tblNew"];
+			DataView dv=new DataView(tb);
+			DataGrid1.DataSource=dv;
+			lbl_count.Text=dv.Count.ToString();
+			if(dv.Count==0){
+				lbl_noResult.Visible=true;
+				DataGrid1.Visible=false;
+			}
+			else{
+				lbl_noResult.Visible=false;
+				DataGrid1.Visible=true;
+			}
+			DataGrid1.DataBind();
+		}
+
+		protected void ImageButton1_Click1(object sender, System.Web.UI.ImageClickEventArgs e)
+		{
+			if (tbx_pgId.Text.Trim()=="" || tbx_pgName.Text.Trim()==""){
+				Response.Write("<script>alert(\"请输入完整资料!\");</script>");
+			}
+			else{
+				string sqlPGA;
+				SqlConnection conn = DB.createConn();
+				conn.Open();
+				SqlCommand cmd;
+
+					sqlPGA= "Insert into tblNew(题目,内容) values (@title, @content)";
+					cmd = new SqlCommand(sqlPGA,conn);
+					cmd.Parameters.AddWithValue("@title", tbx_pgId.Text.Trim());
+					cmd.Parameters.AddWithValue("@content", tbx_pgName.Text.Trim());
+					cmd.ExecuteNonQuery();
+			}
+			BindGrid();
+		}
+	}
+}

@@ -1,0 +1,1 @@
+<%@ Page Language="c#" Inherits="WebNews.admin.admin_logout" %>
