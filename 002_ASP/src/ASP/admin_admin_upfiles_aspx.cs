@@ -23,7 +23,7 @@ namespace ASP {
     
     
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class admin_admin_upfiles_aspx : global::FileManagerPage, System.Web.IHttpHandler {
+    public class admin_admin_upfiles_aspx : global::WebNews.admin.FileManagerPage, System.Web.IHttpHandler {
         
         /// <summary>
         /// Set after the first construction, so the string resource and file dependencies below are

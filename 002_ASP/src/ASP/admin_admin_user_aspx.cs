@@ -4,7 +4,6 @@ namespace ASP {
     using System.Web.Caching;
     using System.Web.SessionState;
     using System.Web.Security;
-    using DBConnection;
     using System.Data.SqlClient;
     using System.Drawing;
     using System.Web.UI;

@@ -1,6 +1,5 @@
 namespace ASP
 {
-    using WebNews.bean;
     using System;
     using System.Web;
     using System.Web.Caching;

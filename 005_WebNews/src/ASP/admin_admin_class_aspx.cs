@@ -26,7 +26,7 @@ namespace ASP {
                 string[] dependencies = new string[2];
                 dependencies[0] = "~/admin/admin_class.aspx";
                 dependencies[1] = "~/admin/admin_class.aspx.cs";
-                admin_admin_class_aspx.__fileDependencies = ASP.admin_admin_class_aspx.GetWrappedFileDependencies(dependencies);
+                admin_admin_class_aspx.__fileDependencies = this.GetWrappedFileDependencies(dependencies);
                 admin_admin_class_aspx.__initialized = true;
             }
             this.Server.ScriptTimeout = 30000000;

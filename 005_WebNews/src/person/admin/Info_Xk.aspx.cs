@@ -4,7 +4,7 @@ namespace person.admin {
     /// <summary>
     /// Info_Xk 的摘要说明。
     /// </summary>
-    public partial class Info_Xk : System.Web.UI.Page {
+    public partial class admin_Info_Xk : System.Web.UI.Page {
         
         public string tblName = "tbl选课";
         

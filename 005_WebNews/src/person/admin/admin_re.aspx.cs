@@ -9,18 +9,8 @@ namespace person.admin
 	/// <summary>
 	///		admin_re 的摘要说明。
 	/// </summary>
-	public partial class admin_re : System.Web.UI.Page
+	public partial class admin_v_re : System.Web.UI.Page
 	{
-		protected System.Web.UI.WebControls.Label lbtitle;
-
-		protected System.Web.UI.WebControls.Label Lbid;
-
-		protected System.Web.UI.WebControls.Label tbly;
-
-		protected System.Web.UI.WebControls.Label tbre;
-
-		protected System.Web.UI.HtmlControls.HtmlForm Form1;
-
 		protected void Page_Load(object sender, System.EventArgs e)
 		{
 			// 在此处放置用户代码以初始化页面

@@ -10,7 +10,7 @@ using System.Web.UI.HtmlControls;
 
 namespace person.admin
 {
-    public class admin_re : System.Web.UI.Page
+    public partial class admin_v_re : System.Web.UI.Page
     { 
         protected System.Web.UI.HtmlControls.HtmlForm Form1;
         protected System.Web.UI.WebControls.Label lbtitle;

@@ -1,5 +1,5 @@
 <%@ Register TagPrefix="cc1" Namespace="FreeTextBoxControls" Assembly="FreeTextBox" %>
-<%@ Page language="c#" Src="Uadmin_articleAdd.aspx.cs" AutoEventWireup="true" Inherits="WebNews.admin.Uadmin_articleAdd" Debug="true" %>
+<%@ Page language="c#" AutoEventWireup="true" Inherits="WebNews.admin.Uadmin_articleAdd" Debug="true" %>
 <HTML>
 	<HEAD>
 		<LINK href="../style.css" type="text/css" rel="stylesheet">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Info_pzBj.aspx.cs" Inherits="person.admin.Info_pzBj" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="person.admin.Info_pzBj" %>
 <html>
 <head>
     <title>Info_pzBj</title>

@@ -1,4 +1,4 @@
-<%@ Page language="c#" CodeFile="admin_move.aspx.cs" AutoEventWireup="true" Inherits="WebNews.admin.admin_move" %>
+<%@ Page language="c#" AutoEventWireup="true" Inherits="WebNews.admin.admin_move" %>
 <HTML>
 	<HEAD>
 		<LINK href="../style.css" type="text/css" rel="stylesheet">

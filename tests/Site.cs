@@ -1,0 +1,142 @@
+using System.Diagnostics;
+using System.Net;
+using System.Text;
+using AngleSharp.Dom;
+using AngleSharp.Html.Parser;
+using Xunit;
+
+namespace Enterprise.Tests;
+
+/// <summary>Starts the site with run.sh on a fresh database file and stops it at the end.</summary>
+public sealed class SiteFixture : IDisposable
+{
+    public static readonly Uri Root = new("http://127.0.0.1:8080/");
+    readonly Process process;
+    readonly StringBuilder log = new();
+    readonly string dataDir = Directory.CreateTempSubdirectory("newspd").FullName;
+
+    public SiteFixture()
+    {
+        var repo = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(repo, "run.sh"))) repo = Path.GetDirectoryName(repo)!;
+        RepoRoot = repo;
+        var start = new ProcessStartInfo("bash", Path.Combine(repo, "run.sh")) { RedirectStandardOutput = true, RedirectStandardError = true };
+        start.Environment["DB_FILE"] = Path.Combine(dataDir, "newspd.db");
+        process = Process.Start(start)!;
+        process.OutputDataReceived += (_, e) => { lock (log) log.AppendLine(e.Data); };
+        process.ErrorDataReceived += (_, e) => { lock (log) log.AppendLine(e.Data); };
+        process.BeginOutputReadLine();
+        process.BeginErrorReadLine();
+        using var client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
+        var deadline = DateTime.UtcNow.AddMinutes(3);
+        while (true)
+        {
+            try
+            {
+                if (client.GetAsync(new Uri(Root, "uLogin.aspx")).Result.StatusCode == HttpStatusCode.OK) break;
+            }
+            catch (AggregateException) { }
+            if (process.HasExited || DateTime.UtcNow > deadline) { Dispose(); throw new InvalidOperationException("the site did not start:\n" + log); }
+            Thread.Sleep(500);
+        }
+    }
+
+    public string RepoRoot { get; }
+
+    public void Dispose()
+    {
+        if (!process.HasExited) { process.Kill(entireProcessTree: true); process.WaitForExit(10000); }
+        Directory.Delete(dataDir, true);
+    }
+}
+
+[CollectionDefinition("site")]
+public sealed class SiteCollection : ICollectionFixture<SiteFixture> { }
+
+/// <summary>A page as the browser got it: its address, its HTML and its parsed document.</summary>
+public sealed record WebPage(Uri Url, HttpStatusCode Status, string Html, IDocument Doc)
+{
+    public IElement? Find(string selector) => Doc.QuerySelector(selector);
+}
+
+/// <summary>A browser-like client: one cookie jar, redirects followed, Web Forms postbacks.</summary>
+public sealed class Browser
+{
+    readonly HttpClient client = new(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = true })
+    { BaseAddress = SiteFixture.Root, Timeout = TimeSpan.FromSeconds(60) };
+
+    public async Task<WebPage> Get(string url) => await Read(await client.GetAsync(url));
+
+    /// <summary>Posts the page's first form back with its current values, the given fields and a submit button.</summary>
+    public Task<WebPage> Click(WebPage page, string button, IDictionary<string, string>? fields = null, (string Name, string FileName, byte[] Data)? file = null)
+    {
+        var values = FormValues(page);
+        var input = page.Doc.QuerySelector($"form [name='{button}']");
+        values.Add((button, input?.GetAttribute("value") ?? ""));
+        return Post(page, values, fields, file);
+    }
+
+    /// <summary>Posts back as a link button or grid command does: __EVENTTARGET and __EVENTARGUMENT.</summary>
+    public Task<WebPage> PostBack(WebPage page, string target, string argument = "", IDictionary<string, string>? fields = null)
+    {
+        var values = FormValues(page);
+        values.RemoveAll(v => v.Name is "__EVENTTARGET" or "__EVENTARGUMENT");
+        values.Add(("__EVENTTARGET", target));
+        values.Add(("__EVENTARGUMENT", argument));
+        return Post(page, values, fields, null);
+    }
+
+    async Task<WebPage> Post(WebPage page, List<(string Name, string Value)> values, IDictionary<string, string>? fields, (string Name, string FileName, byte[] Data)? file)
+    {
+        foreach (var (name, value) in fields ?? new Dictionary<string, string>())
+        {
+            values.RemoveAll(v => v.Name == name);
+            values.Add((name, value));
+        }
+        var form = page.Doc.QuerySelector("form")!;
+        var action = new Uri(page.Url, WebUtility.HtmlDecode(form.GetAttribute("action") ?? page.Url.ToString()));
+        HttpContent content;
+        if (file is { } f)
+        {
+            var multipart = new MultipartFormDataContent();
+            foreach (var (name, value) in values) multipart.Add(new StringContent(value, Encoding.UTF8), name);
+            multipart.Add(new ByteArrayContent(f.Data), f.Name, f.FileName);
+            content = multipart;
+        }
+        else content = new FormUrlEncodedContent(values.Select(v => new KeyValuePair<string, string>(v.Name, v.Value)));
+        return await Read(await client.PostAsync(action, content));
+    }
+
+    static List<(string Name, string Value)> FormValues(WebPage page)
+    {
+        var values = new List<(string, string)>();
+        foreach (var e in page.Doc.QuerySelectorAll("form input[name], form select[name], form textarea[name]"))
+        {
+            var name = e.GetAttribute("name")!;
+            switch (e.LocalName)
+            {
+                case "select":
+                    var option = e.QuerySelector("option[selected]") ?? e.QuerySelector("option");
+                    if (option != null) values.Add((name, option.GetAttribute("value") ?? option.TextContent));
+                    break;
+                case "textarea":
+                    values.Add((name, e.TextContent));
+                    break;
+                default:
+                    var type = (e.GetAttribute("type") ?? "text").ToLowerInvariant();
+                    if (type is "submit" or "button" or "image" or "file" or "reset") break;
+                    if (type is "radio" or "checkbox" && !e.HasAttribute("checked")) break;
+                    values.Add((name, e.GetAttribute("value") ?? (type is "radio" or "checkbox" ? "on" : "")));
+                    break;
+            }
+        }
+        return values;
+    }
+
+    static async Task<WebPage> Read(HttpResponseMessage response)
+    {
+        var html = await response.Content.ReadAsStringAsync();
+        var doc = new HtmlParser().ParseDocument(html);
+        return new WebPage(response.RequestMessage!.RequestUri!, response.StatusCode, html, doc);
+    }
+}
