@@ -9,8 +9,8 @@ db="${DB_FILE:-$run/newspd.db}"
 mkdir -p "$run/nginx" "$root/web/upfiles"
 
 [ -f "$root/web/bin/Enterprise.dll" ] || dotnet build "$root/Enterprise.csproj" -nologo -v q
-stand_in="$root/stubs/SqlServer/bin/Release/net10.0/SqlServer.dll"
-[ -f "$stand_in" ] || dotnet build "$root/stubs/SqlServer/SqlServer.csproj" -c Release -nologo -v q
+stand_in="$root/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll"
+[ -f "$stand_in" ] || dotnet build "$root/stubs/SqlServer/SqlServer.csproj" -nologo -v q
 
 pids=()
 stop() { trap - INT TERM EXIT; kill "${pids[@]}" 2>/dev/null || true; wait 2>/dev/null || true; }

@@ -20,6 +20,8 @@ public sealed class SiteFixture : IDisposable
         var repo = AppContext.BaseDirectory;
         while (!File.Exists(Path.Combine(repo, "run.sh"))) repo = Path.GetDirectoryName(repo)!;
         RepoRoot = repo;
+        using (var probe = new System.Net.Sockets.TcpClient())
+            if (probe.ConnectAsync("127.0.0.1", Root.Port).Wait(1000)) throw new InvalidOperationException("port 8080 is already in use: stop the site running there");
         var start = new ProcessStartInfo("bash", Path.Combine(repo, "run.sh")) { RedirectStandardOutput = true, RedirectStandardError = true };
         start.Environment["DB_FILE"] = Path.Combine(dataDir, "newspd.db");
         process = Process.Start(start)!;
@@ -66,6 +68,21 @@ public sealed class Browser
     { BaseAddress = SiteFixture.Root, Timeout = TimeSpan.FromSeconds(60) };
 
     public async Task<WebPage> Get(string url) => await Read(await client.GetAsync(url));
+
+    /// <summary>Registers a teacher or student on Reg.aspx, which logs the new user in.</summary>
+    public async Task<WebPage> Register(string name, string password, bool teacher) =>
+        await Click(await Get("Reg.aspx"), "Button1", new Dictionary<string, string>
+        { ["txtUserName"] = name, ["txtPsw"] = password, ["txtPsw1"] = password, ["1"] = teacher ? "RabC" : "RabP" });
+
+    /// <summary>Logs a site user in on uLogin.aspx.</summary>
+    public async Task<WebPage> Login(string name, string password, bool teacher) =>
+        await Click(await Get("uLogin.aspx"), "Button1", new Dictionary<string, string>
+        { ["tname"] = name, ["tpass"] = password, ["1"] = teacher ? "RabC" : "RabP" });
+
+    /// <summary>Logs in to the back office on admin/admin_login.aspx (the seeded system administrator by default).</summary>
+    public async Task<WebPage> AdminLogin(string name = "admin", string password = "admin") =>
+        await Click(await Get("admin/admin_login.aspx"), "Submit", new Dictionary<string, string>
+        { ["Username"] = name, ["Password"] = password });
 
     /// <summary>Posts the page's first form back with its current values, the given fields and a submit button.</summary>
     public Task<WebPage> Click(WebPage page, string button, IDictionary<string, string>? fields = null, (string Name, string FileName, byte[] Data)? file = null)

@@ -10,7 +10,7 @@ using System.Data.SqlClient;
 using Microsoft.Win32;
 namespace person
 {
-    public class uLogin : System.Web.UI.Page
+    public class uLogin : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
     {
         protected TextBox tname;
         protected RadioButton RabC;
