@@ -20,8 +20,7 @@ public sealed class SiteFixture : IDisposable
         var repo = AppContext.BaseDirectory;
         while (!File.Exists(Path.Combine(repo, "run.sh"))) repo = Path.GetDirectoryName(repo)!;
         RepoRoot = repo;
-        using (var probe = new System.Net.Sockets.TcpClient())
-            if (probe.ConnectAsync("127.0.0.1", Root.Port).Wait(1000)) throw new InvalidOperationException("port 8080 is already in use: stop the site running there");
+        if (PortInUse()) throw new InvalidOperationException("port 8080 is already in use: stop the site running there");
         var start = new ProcessStartInfo("bash", Path.Combine(repo, "run.sh")) { RedirectStandardOutput = true, RedirectStandardError = true };
         start.Environment["DB_FILE"] = Path.Combine(dataDir, "newspd.db");
         process = Process.Start(start)!;
@@ -44,6 +43,12 @@ public sealed class SiteFixture : IDisposable
     }
 
     public string RepoRoot { get; }
+
+    static bool PortInUse()
+    {
+        try { using var probe = new System.Net.Sockets.TcpClient("127.0.0.1", Root.Port); return true; }
+        catch (System.Net.Sockets.SocketException) { return false; }
+    }
 
     public void Dispose()
     {

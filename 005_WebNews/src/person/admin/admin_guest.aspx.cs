@@ -9,7 +9,7 @@ namespace person.admin
 	/// <summary>
 	///		admin_guest 的摘要说明。
 	/// </summary>
-	public partial class admin_guest : System.Web.UI.Page
+	public partial class admin_guest : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 	{
 		protected System.Web.UI.WebControls.DataGrid DataGrid1;
 
