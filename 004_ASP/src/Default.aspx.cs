@@ -167,6 +167,12 @@ public partial class _Default : System.Web.UI.Page
 				MyDataGrid.CurrentPageIndex = 0;
 				break;
 		}
+		getClass();
+	}
+	override protected void OnInit(EventArgs e)
+	{
+		InitializeComponent();
+		base.OnInit(e);
 	}
 	private void InitializeComponent()
 	{

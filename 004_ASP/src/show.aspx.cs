@@ -103,10 +103,16 @@ public class show : System.Web.UI.Page, IRequiresSessionState {
 				break;
 			default:break;
 		}
+		getArticle();
 	}
 	#endregion
 
 	#region//下拉列表跳转到指定页面
+	override protected void OnInit(System.EventArgs e)
+		{
+			InitializeComponent();
+			base.OnInit(e);
+		}
 	private void InitializeComponent()
 	    {
 			this.MyDataGrid.PageIndexChanged += new System.Web.UI.WebControls.DataGridPageChangedEventHandler(this.MyDataGrid_PageIndexChanged);

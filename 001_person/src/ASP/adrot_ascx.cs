@@ -40,6 +40,7 @@ namespace ASP {
             @__parser.AddParsedSubObject(this.hpEdit);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl(" "));
             this.hplXk = this.@__BuildControlLink("hplXk", "选课", "");
+            this.hplXk.Visible = false;
             @__parser.AddParsedSubObject(this.hplXk);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl(" "));
             this.HyperLink2 = this.@__BuildControlLink("HyperLink2", "我的留言", "~/admin/admin_guest.aspx");

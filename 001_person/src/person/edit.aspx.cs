@@ -8,7 +8,7 @@ using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
 namespace person
 {
-    public class edit : System.Web.UI.Page
+    public class edit : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
     {
         protected Label lblID;
         protected TextBox txtUserName;

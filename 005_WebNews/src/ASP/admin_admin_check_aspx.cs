@@ -375,7 +375,7 @@ namespace ASP
             @__ctrl = new global::System.Web.UI.HtmlControls.HtmlForm();
             this.myForm = @__ctrl;
             @__ctrl.ID = "myForm";
-            ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("action", "post");
+            ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("method", "post");
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t<div align=\"center\">文章搜索：&nbsp;\r\n\t\t\t\t"));
             global::System.Web.UI.WebControls.TextBox @__ctrl1;

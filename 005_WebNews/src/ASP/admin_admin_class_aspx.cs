@@ -66,6 +66,7 @@ namespace ASP {
             __ctrl.ControlToValidate = "ClassName";
             __ctrl.ErrorMessage = "*";
             __ctrl.Display = System.Web.UI.WebControls.ValidatorDisplay.Dynamic;
+            __ctrl.ValidationGroup = "5";
             return __ctrl;
         }
         
@@ -107,6 +108,7 @@ namespace ASP {
             __ctrl.ControlToValidate = "Pwriter";
             __ctrl.ErrorMessage = "*";
             __ctrl.Display = System.Web.UI.WebControls.ValidatorDisplay.Dynamic;
+            __ctrl.ValidationGroup = "5";
             return __ctrl;
         }
         

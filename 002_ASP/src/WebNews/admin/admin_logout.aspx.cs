@@ -9,7 +9,7 @@ namespace WebNews.admin
     using System.Web.UI.HtmlControls;
 	using System.Data.SqlClient;
 	
-	public class admin_logout : System.Web.UI.Page
+	public class admin_logout : System.Web.UI.Page, IRequiresSessionState
 	{
 	
 		protected void Page_Load(object sender, System.EventArgs e)

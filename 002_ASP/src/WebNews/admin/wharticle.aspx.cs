@@ -12,7 +12,7 @@ namespace WebNews.admin
     using System.Configuration;
     using WebNews;
 
-    public class wharticle : System.Web.UI.Page
+    public class wharticle : System.Web.UI.Page, IRequiresSessionState
 	{
         protected System.Web.UI.WebControls.Label myLabel;
         protected System.Web.UI.WebControls.DataGrid MyDataGrid;
@@ -86,6 +86,7 @@ namespace WebNews.admin
                     this.MyDataGrid.CurrentPageIndex = 0;
                     break;
             }
+            getClass();
         }
 	
 		override protected void OnInit(EventArgs e)

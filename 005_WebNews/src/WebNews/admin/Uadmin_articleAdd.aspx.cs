@@ -10,7 +10,7 @@ namespace WebNews.admin
 	/// <summary>
 	///		Uadmin_articleAdd 的摘要说明。
 	/// </summary>
-	public class Uadmin_articleAdd : System.Web.UI.Page
+	public class Uadmin_articleAdd : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 	{
 		protected System.Web.UI.WebControls.Label myLabel;
 		protected System.Web.UI.WebControls.Label Label1;

@@ -6,7 +6,7 @@ namespace WebNews.admin
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
 	using System.Configuration;
-	public class admin_article : System.Web.UI.Page
+	public class admin_article : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 	{
 		protected System.Data.SqlClient.SqlConnection SqlConnection1;
 		protected System.Data.SqlClient.SqlDataAdapter SqlDataAdapter1;
@@ -64,6 +64,7 @@ namespace WebNews.admin
            getArticle();
 
             //分页加入下拉列表框
+            if(!Page.IsPostBack)
             for(int i=1;i<=MyDataGrid.PageCount;i++)
             {
               DropDownList2.Items.Add("第"+i+"页");
@@ -129,7 +130,7 @@ namespace WebNews.admin
         MyDataGrid.CurrentPageIndex = 0;
         break;
     }
-   
+    getArticle();
   }
 
 

@@ -235,9 +235,9 @@ namespace WebNews.admin
 				int addchk;
 				userclass = ( string)Session["userclass"];
 				addchk = (int)Session["addnchk"];
-				if (userclass.Trim()=="系统管理员" || addchk==1)
+				if ((userclass.Trim()=="系统管理员" || addchk==1) && myLabel.Text == "添加信息成功")
 				{
-					//只有管理员添加操作才统计
+					//只有管理员添加成功的操作才统计
 					//更新信息统计个数
 					addhints();
 					//更新类目统计个数

@@ -8,7 +8,7 @@ using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
 namespace WebNews.admin
 {
-	public class admin_articleEdit : System.Web.UI.Page
+	public class admin_articleEdit : System.Web.UI.Page, IRequiresSessionState
 	{
 		protected System.Web.UI.WebControls.Label myLabel;
 		protected System.Web.UI.WebControls.TextBox Title;

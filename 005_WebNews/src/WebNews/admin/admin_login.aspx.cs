@@ -5,10 +5,11 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Configuration ;
+using System.Web.SessionState;
 
 namespace WebNews.admin
 {
-	public class admin_login : System.Web.UI.Page
+	public class admin_login : System.Web.UI.Page, IRequiresSessionState
 	{
 		protected System.Data.SqlClient.SqlConnection SqlConnection1;
 		protected System.Data.SqlClient.SqlCommand SqlCommand1;
@@ -78,6 +79,7 @@ namespace WebNews.admin
 				catch(System.Data.SqlClient.SqlException se)
 				{
 					Label1.Text = "数据库操作错误：" + se.Message;
+					return;
 				}
 
 				//用户登录合法

@@ -19,7 +19,7 @@ namespace WebNews.admin
 	using System.Data.SqlClient; 
 	using System.Configuration;
 
-	public partial class admin_move : System.Web.UI.Page
+	public partial class admin_move : System.Web.UI.Page, IRequiresSessionState
 	{
 		protected System.Web.UI.WebControls.Label myLabel; 
 		protected System.Web.UI.WebControls.DropDownList ClassID;

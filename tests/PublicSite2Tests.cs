@@ -1,0 +1,218 @@
+using System.Text;
+using System.Text.RegularExpressions;
+using AngleSharp.Dom;
+using Xunit;
+
+namespace Enterprise.Tests;
+
+/// <summary>Public site, jobs 8-13: messages, news, recommended subjects, training classes, course selection, publishing courseware.</summary>
+[Collection("site")]
+public class PublicSite2Tests(SiteFixture site)
+{
+    static string NewName(string prefix) => prefix + Guid.NewGuid().ToString("N")[..8];
+
+    /// <summary>The grid row (tr) of the grid that holds the text.</summary>
+    static IElement? Row(WebPage page, string text, string grid = "DataGrid1") =>
+        page.Doc.QuerySelectorAll($"#{grid} tr").FirstOrDefault(r => r.TextContent.Contains(text));
+
+    /// <summary>The number in the first link of the row whose href has "key=".</summary>
+    static string LinkId(IElement row, string key) =>
+        Regex.Match(row.InnerHtml, key + @"=(\d+)", RegexOptions.IgnoreCase).Groups[1].Value;
+
+    /// <summary>Adds a subject on admin/Info_Bm.aspx and returns its id (from its recommend link).</summary>
+    static async Task<string> AddSubject(Browser b, string name)
+    {
+        var page = await b.Click(await b.Get("admin/Info_Bm.aspx"), "AddButton", new Dictionary<string, string>
+        { ["txtTitle"] = name, ["txtRate"] = "2026-09-01", ["txtTeacher"] = "teacher" + name });
+        return LinkId(Row(page, name)!, "tjid");
+    }
+
+    /// <summary>Adds a training class of the subject on admin/Info_Bj.aspx.</summary>
+    static async Task AddClass(Browser b, string name, string subjectId)
+    {
+        var page = await b.Get("admin/Info_Bj.aspx");
+        var option = page.Doc.QuerySelectorAll("select[name=dL] option").Select(o => o.GetAttribute("value")!)
+            .First(v => v.StartsWith(subjectId + "-"));
+        await b.Click(page, "AddButton", new Dictionary<string, string> { ["txtTitle"] = name, ["dL"] = option });
+    }
+
+    [Fact]
+    public async Task LoggedInUserLeavesAMessageAndLandsOnTheMessageList()
+    {
+        var (sender, receiver, to) = (new Browser(), new Browser(), NewName("u"));
+        await sender.Register(NewName("u"), "pw", false);
+        await receiver.Register(to, "pw", true);
+        var form = await sender.Get($"guest.aspx?toUser={to}");
+        Assert.Equal(DateTime.Now.Date, DateTime.Parse(form.Find("input[name=tbtime]")!.GetAttribute("value")!).Date);
+        var title = NewName("m");
+        var list = await sender.Click(form, "Button3", new Dictionary<string, string>
+        { ["tbname"] = "name", ["tbtitle"] = title, ["tbly"] = "text" + title });
+        Assert.EndsWith("admin/admin_guest.aspx", list.Url.AbsolutePath);
+        Assert.Contains("text" + title, Row(list, title)!.TextContent);
+        Assert.NotNull(Row(await receiver.Get("admin/admin_guest.aspx"), title));
+    }
+
+    [Fact]
+    public async Task VisitorCannotLeaveAMessage()
+    {
+        var page = await new Browser().Get("guest.aspx?toUser=someone");
+        Assert.Contains("不登陆 无法发送信息", page.Html);
+        Assert.Null(page.Find("input[name=Button3]"));
+    }
+
+    static Task<WebPage> AddNews(Browser b, WebPage page, string title, string content) =>
+        b.Click(page, "ImageButton1", new Dictionary<string, string>
+        { ["tbx_pgId"] = title, ["tbx_pgName"] = content, ["ImageButton1.x"] = "3", ["ImageButton1.y"] = "3" });
+
+    [Fact]
+    public async Task NewsIsAddedCountedListedShownAndDeleted()
+    {
+        var b = new Browser();
+        var before = int.Parse((await b.Get("New_InfoView.aspx")).Find("#lbl_count")!.TextContent);
+        var title = NewName("n");
+        var page = await AddNews(b, await b.Get("New_InfoView.aspx"), title, "body" + title);
+        Assert.Equal(before + 1, int.Parse(page.Find("#lbl_count")!.TextContent));
+        var id = LinkId(Row(page, title)!, "id");
+
+        var shown = await b.Get($"showNew.aspx?id={id}");
+        Assert.Equal(title, shown.Find("#Label1")!.TextContent);
+        Assert.Equal("body" + title, shown.Find("#Label2")!.TextContent);
+
+        page = await b.Get($"New_InfoView.aspx?id={id}");
+        Assert.Null(Row(page, title));
+        Assert.Equal(before, int.Parse(page.Find("#lbl_count")!.TextContent));
+    }
+
+    [Fact]
+    public async Task NewsWithAnEmptyFieldIsRefused()
+    {
+        var b = new Browser();
+        var form = await b.Get("New_InfoView.aspx");
+        foreach (var (title, content) in new[] { ("", "body"), (NewName("n"), " ") })
+        {
+            var page = await AddNews(b, form, title, content);
+            Assert.Contains("请输入完整资料!", page.Html);
+            Assert.Equal(form.Find("#lbl_count")!.TextContent, page.Find("#lbl_count")!.TextContent);
+        }
+    }
+
+    [Fact]
+    public async Task RecommendedSubjectsListsOnlyThoseMarked()
+    {
+        var b = new Browser();
+        var (marked, plain) = (NewName("s"), NewName("s"));
+        await b.Get($"admin/Info_Bm.aspx?tjid={await AddSubject(b, marked)}");
+        await AddSubject(b, plain);
+        var page = await b.Get("vInfo_Bm.aspx");
+        Assert.Contains("teacher" + marked, Row(page, marked)!.TextContent);
+        Assert.Null(Row(page, plain));
+    }
+
+    [Fact]
+    public async Task TrainingClassesAreListedWithTheirCount()
+    {
+        var b = new Browser();
+        var (subject, name) = (NewName("s"), NewName("c"));
+        await AddClass(b, name, await AddSubject(b, subject));
+        var page = await b.Get("vInfo_Bj.aspx");
+        Assert.Contains(subject, Row(page, name)!.TextContent);
+        Assert.Equal(page.Doc.QuerySelectorAll("#DataGrid1 tr").Length - 1, int.Parse(page.Find("#lbl_count")!.TextContent));
+    }
+
+    [Fact]
+    public async Task StudentSelectsAClassWhichIsReviewedUnreviewedAndDeleted()
+    {
+        var admin = new Browser();
+        var (user, className) = (NewName("u"), NewName("c"));
+        await AddClass(admin, className, await AddSubject(admin, NewName("s")));
+        var b = new Browser();
+        await b.Register(user, "pw", false);
+
+        var page = await b.Get("Info_Xk.aspx");
+        Assert.Equal(user, Assert.Single(page.Doc.QuerySelectorAll("select[name=dP] option")).GetAttribute("value"));
+        var option = page.Doc.QuerySelectorAll("select[name=dL] option").Select(o => o.GetAttribute("value")!)
+            .First(v => v.Split('-')[1] == className);
+        page = await b.Click(page, "AddButton", new Dictionary<string, string> { ["dL"] = option });
+        var row = Row(page, className)!;
+        Assert.Contains(user, row.TextContent);
+        Assert.Contains("未审核", row.TextContent);
+        var id = LinkId(row, "id");
+
+        row = Row(await b.Get($"Info_Xk.aspx?Editid={id}"), className)!;
+        Assert.Contains("审核", row.TextContent);
+        Assert.DoesNotContain("未审核", row.TextContent);
+        Assert.Contains("未审核", Row(await b.Get($"Info_Xk.aspx?acEditID={id}"), className)!.TextContent);
+        Assert.Null(Row(await b.Get($"Info_Xk.aspx?id={id}"), className));
+    }
+
+    /// <summary>
+    /// The bar's publishing links name categories 13 (students) and 14 (teachers): the back office's
+    /// category page adds (back-stage) categories until that one exists.
+    /// </summary>
+    static async Task<WebPage> PublishForm(Browser user, int classId)
+    {
+        var sys = new Browser();
+        await sys.AdminLogin();
+        var categories = await sys.Get("admin/admin_class.aspx");
+        for (var i = 0; i < 20; i++)
+        {
+            var form = await user.Get($"admin/Uadmin_articleAdd.aspx?classId={classId}");
+            if (!form.Html.Contains("对不起 没有该课题信息")) return form;
+            categories = await sys.Click(categories, "Submit", new Dictionary<string, string>
+            { ["Classname"] = NewName("k"), ["Pwriter"] = "w", ["ddlState"] = "1", ["startime"] = "2026-01-01", ["finishtime"] = "2026-12-31" });
+        }
+        throw new InvalidOperationException($"category {classId} was not made");
+    }
+
+    /// <summary>The article count of the category on admin/admin_class.aspx, paging with its next link.</summary>
+    static async Task<int> ArticleCount(string classId)
+    {
+        var sys = new Browser();
+        await sys.AdminLogin();
+        var page = await sys.Get("admin/admin_class.aspx");
+        for (var i = 0; i < 50; i++)
+        {
+            var row = page.Doc.QuerySelectorAll("#MyDataGrid tr").FirstOrDefault(r => r.Children[0].TextContent.Trim() == classId);
+            if (row != null) return int.Parse(row.Children[5].TextContent.Trim());
+            page = await sys.PostBack(page, "LinkButton1");
+        }
+        throw new InvalidOperationException($"category {classId} not listed");
+    }
+
+    static Task<WebPage> Publish(Browser b, WebPage form, string title, string fileName) =>
+        b.Click(form, "Submit", new Dictionary<string, string>
+        { ["Title"] = title, ["FreeTextBox1"] = "content " + title, ["Author"] = "author", ["yuan"] = "source" },
+        ("Upload", fileName, Encoding.UTF8.GetBytes("file " + title)));
+
+    string[] Uploaded(string fileName) => Directory.GetFiles(Path.Combine(site.RepoRoot, "web", "upfiles"), "*" + fileName);
+
+    [Fact]
+    public async Task TeacherPublishesCoursewareWithAFile()
+    {
+        var b = new Browser();
+        await b.Register(NewName("t"), "pw", true);
+        var form = await PublishForm(b, 14);
+        var count = await ArticleCount("14");
+        var title = NewName("a");
+        var page = await Publish(b, form, title, title + ".txt");
+        Assert.Contains("发布成功", page.Html);
+
+        Assert.Contains(title, (await b.Get("show.aspx?classId=14")).Html);
+        Assert.Equal("file " + title, File.ReadAllText(Assert.Single(Uploaded(title + ".txt"))));
+        Assert.Equal(count + 1, await ArticleCount("14"));
+    }
+
+    [Fact]
+    public async Task PublishingRefusesABlockedFileTypeAndAnUnknownCategory()
+    {
+        var b = new Browser();
+        await b.Register(NewName("s"), "pw", false);
+        var title = NewName("a");
+        var page = await Publish(b, await PublishForm(b, 13), title, title + ".aspx");
+        Assert.Contains("您选的类型错误", page.Find("#myLabel")!.TextContent);
+        Assert.DoesNotContain(title, (await b.Get("show.aspx?classId=13")).Html);
+        Assert.Empty(Uploaded(title + ".aspx"));
+
+        Assert.Contains("对不起 没有该课题信息", (await b.Get("admin/Uadmin_articleAdd.aspx?classId=999999")).Html);
+    }
+}
