@@ -208,8 +208,11 @@ public class PublicSite2Tests(SiteFixture site)
         var b = new Browser();
         await b.Register(NewName("s"), "pw", false);
         var title = NewName("a");
-        var page = await Publish(b, await PublishForm(b, 13), title, title + ".aspx");
+        var form = await PublishForm(b, 13);
+        var count = await ArticleCount("13");
+        var page = await Publish(b, form, title, title + ".aspx");
         Assert.Contains("您选的类型错误", page.Find("#myLabel")!.TextContent);
+        Assert.Equal(count, await ArticleCount("13"));
         Assert.DoesNotContain(title, (await b.Get("show.aspx?classId=13")).Html);
         Assert.Empty(Uploaded(title + ".aspx"));
 

@@ -242,6 +242,7 @@ namespace WebNews.admin
             {
               addArticle();
               string me=(string)Session["userclass"];
+                if (myLabel.Text != "添加信息成功") return;
                 addhints();
                 addClassNum();
             }
