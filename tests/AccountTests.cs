@@ -6,7 +6,6 @@ namespace Enterprise.Tests;
 [Collection("site")]
 public class AccountTests
 {
-    static string NewName() => "u" + Guid.NewGuid().ToString("N")[..8];
 
     [Fact]
     public async Task RegisteringATeacherAndAStudentLogsEachIn()
@@ -14,7 +13,7 @@ public class AccountTests
         foreach (var teacher in new[] { true, false })
         {
             var browser = new Browser();
-            var name = NewName();
+            var name = Make.Name("u");
             var page = await browser.Register(name, "pw1", teacher);
             Assert.Contains("location.href='Default.aspx'", page.Html);
             Assert.Contains(name + "已经登陆了", (await browser.Get("showvote.aspx")).Html);
@@ -30,7 +29,7 @@ public class AccountTests
 
         var form = await browser.Get("Reg.aspx");
         page = await browser.Click(form, "Button1", new Dictionary<string, string>
-        { ["txtUserName"] = NewName(), ["txtPsw"] = "pw1", ["txtPsw1"] = "pw2" });
+        { ["txtUserName"] = Make.Name("u"), ["txtPsw"] = "pw1", ["txtPsw1"] = "pw2" });
         Assert.Contains("二次密码输入不正确", page.Html);
         Assert.DoesNotContain("已经登陆了", (await browser.Get("showvote.aspx")).Html);
     }
@@ -38,7 +37,7 @@ public class AccountTests
     [Fact]
     public async Task LoginTakesTheRightPasswordAndKindOnly()
     {
-        var name = NewName();
+        var name = Make.Name("u");
         await new Browser().Register(name, "secret", false);
 
         var wrong = new Browser();

@@ -9,7 +9,6 @@ namespace Enterprise.Tests;
 [Collection("site")]
 public class BackOffice2Tests
 {
-    static string Uid() => Guid.NewGuid().ToString("N")[..8];
 
     static async Task<Browser> LoggedIn(string name = "admin", string password = "admin")
     {
@@ -26,9 +25,8 @@ public class BackOffice2Tests
     /// <summary>Adds a category on admin_class.aspx and returns its classId (from its edit link).</summary>
     static async Task<string> AddCategory(Browser sys)
     {
-        var name = "c" + Uid();
-        var page = await sys.Click(await sys.Get("admin/admin_class.aspx"), "Submit", new Dictionary<string, string>
-        { ["Classname"] = name, ["Pwriter"] = "w" + Uid(), ["startime"] = "2024-01-01", ["finishtime"] = "2024-12-31" });
+        var name = Make.Name("c");
+        var page = await Make.Category(sys, name, Make.Name("w"));
         var (_, row) = await FindRow(sys, page, "LinkButton1", td => td == name);
         return Regex.Match(row.QuerySelector("a[href*='classId=']")!.GetAttribute("href")!, @"classId=(\d+)").Groups[1].Value;
     }
@@ -69,11 +67,11 @@ public class BackOffice2Tests
         // Articles posted by an article admin (addnchk 0) wait for review (checkup 0). No page grants the
         // add right (admin_popedom.aspx was not shipped), so the article admin posts the form the
         // system administrator's browser got.
-        var writer = "w" + Uid();
+        var writer = "w" + Make.Name();
         await AddAdmin(sys, writer, "pw");
         var author = await LoggedIn(writer, "pw");
         var form = await sys.Get("admin/admin_articleAdd.aspx?classId=" + classId);
-        var id = Uid();
+        var id = Make.Name();
         foreach (var title in new[] { "P" + id, "D" + id }.Concat(Enumerable.Range(0, 9).Select(n => "F" + id + n)))
             Assert.Contains("添加信息成功", (await PostArticle(author, form, title, title + ".txt")).Html);
 
@@ -104,7 +102,7 @@ public class BackOffice2Tests
     public async Task ChangeAccountRenamesAndRepasswordsTheLoggedInAdmin()
     {
         var sys = await LoggedIn();
-        string name = "a" + Uid(), renamed = "b" + Uid();
+        string name = "a" + Make.Name(), renamed = "b" + Make.Name();
         await AddAdmin(sys, name, "old");
         var me = await LoggedIn(name, "old");
         var page = await me.Get("admin/admin_change.aspx");
@@ -121,7 +119,7 @@ public class BackOffice2Tests
     {
         var me = await LoggedIn();
         var page = await me.Click(await me.Get("admin/admin_change.aspx"), "Submit", new Dictionary<string, string>
-        { ["Username"] = "x" + Uid(), ["Password"] = "new", ["oldPassword"] = "wrong" });
+        { ["Username"] = "x" + Make.Name(), ["Password"] = "new", ["oldPassword"] = "wrong" });
         Assert.Contains("旧密码错误，不能修改！", page.Html);
         await LoggedIn();
     }
@@ -130,7 +128,7 @@ public class BackOffice2Tests
     public async Task AdminAccountsAreListedEditedSavedAndDeleted()
     {
         var sys = await LoggedIn();
-        string name = "e" + Uid(), renamed = "f" + Uid();
+        string name = "e" + Make.Name(), renamed = "f" + Make.Name();
         await AddAdmin(sys, name, "pw", "note" + name);
         var (page, row) = await FindRow(sys, await sys.Get("admin/admin_user.aspx"), "LinkButton1", td => td == name);
         page = await Command(sys, page, row, "编辑");
@@ -153,7 +151,7 @@ public class BackOffice2Tests
     public async Task AddedAdminCanLogIn()
     {
         var sys = await LoggedIn();
-        var name = "n" + Uid();
+        var name = "n" + Make.Name();
         Assert.Contains("添加管理员成功！", (await AddAdmin(sys, name, "pw")).Html);
         await LoggedIn(name, "pw");
     }
@@ -170,8 +168,8 @@ public class BackOffice2Tests
     {
         var sys = await LoggedIn();
         var form = await sys.Get("admin/admin_articleAdd.aspx?classId=" + await AddCategory(sys));
-        var file = "up" + Uid() + ".txt";
-        await PostArticle(sys, form, "t" + Uid(), file);
+        var file = "up" + Make.Name() + ".txt";
+        await PostArticle(sys, form, "t" + Make.Name(), file);
 
         var (page, row) = await FindRow(sys, await sys.Get("admin/admin_upfiles.aspx"), "LinkButton1", td => td.EndsWith(file));
         page = await Command(sys, page, row, "删除");

@@ -7,7 +7,6 @@ namespace Enterprise.Tests;
 [Collection("site")]
 public class BackOfficeTests(SiteFixture site)
 {
-    static string NewId() => Guid.NewGuid().ToString("N")[..8];
 
     static async Task<Browser> Admin()
     {
@@ -19,10 +18,7 @@ public class BackOfficeTests(SiteFixture site)
     /// <summary>Adds a category on admin_class.aspx and returns its classId (the newest row, on the last page).</summary>
     static async Task<string> AddCategory(Browser b, string name, string state = "0")
     {
-        var page = await b.Click(await b.Get("admin/admin_class.aspx"), "Submit", new Dictionary<string, string>
-        { ["Classname"] = name, ["Pwriter"] = "p" + name, ["ddlState"] = state, ["startime"] = "2024-01-01", ["finishtime"] = "2024-12-31" });
-        Assert.Contains("添加分类成功", page.Html);
-        page = await b.PostBack(page, "LinkButton3");
+        var page = await b.PostBack(await Make.Category(b, name, "p" + name, state), "LinkButton3");
         return page.Doc.QuerySelectorAll("a").Single(a => a.TextContent == name).GetAttribute("href")!.Split('=')[1];
     }
 
@@ -96,7 +92,7 @@ public class BackOfficeTests(SiteFixture site)
         var links = (await admin.Get("admin/admin_left.aspx")).Doc.QuerySelectorAll("a").Select(a => a.GetAttribute("href")).ToList();
         Assert.Subset(links.ToHashSet(), new HashSet<string?> { "wharticle.aspx", "admin_move.aspx", "admin_class.aspx", "admin_change.aspx", "admin_upfiles.aspx" });
 
-        var name = "e" + NewId();
+        var name = "e" + Make.Name();
         var added = await admin.Click(await admin.Get("admin/admin_useradd.aspx"), "Submit", new Dictionary<string, string>
         { ["Username1"] = name, ["Password1"] = "pw", ["Password2"] = "pw", ["UserClass1"] = "2" });
         Assert.Contains("添加管理员成功", added.Html);
@@ -121,7 +117,7 @@ public class BackOfficeTests(SiteFixture site)
     public async Task TopicsOverviewLinksEachCategoryToItsArticlesAndToAddingOne()
     {
         var browser = await Admin();
-        var classId = await AddCategory(browser, "w" + NewId());
+        var classId = await AddCategory(browser, "w" + Make.Name());
         var page = await browser.PostBack(await browser.Get("admin/wharticle.aspx"), "Linkbutton4");
         Assert.NotNull(page.Find($"a[href='admin_article.aspx?classId={classId}']"));
         Assert.NotNull(page.Find($"a[href='admin_articleAdd.aspx?classId={classId}']"));
@@ -131,7 +127,7 @@ public class BackOfficeTests(SiteFixture site)
     public async Task CategoriesAreAddedAndListedPageByPageWithTheirState()
     {
         var browser = await Admin();
-        var names = Enumerable.Range(0, 11).Select(_ => "c" + NewId()).ToList();
+        var names = Enumerable.Range(0, 11).Select(_ => "c" + Make.Name()).ToList();
         string classId = "";
         foreach (var name in names) classId = await AddCategory(browser, name, name == names[^1] ? "1" : "0");
 
@@ -148,7 +144,7 @@ public class BackOfficeTests(SiteFixture site)
     public async Task CategoryNamesThatAreEmptyOrHoldAQuoteOrSpaceAreRefused()
     {
         var browser = await Admin();
-        foreach (var (name, validator) in new[] { ("", "RequiredFieldValidator2"), ("q'" + NewId(), "RegularExpressionValidator2"), ("s " + NewId(), "RegularExpressionValidator2") })
+        foreach (var (name, validator) in new[] { ("", "RequiredFieldValidator2"), ("q'" + Make.Name(), "RegularExpressionValidator2"), ("s " + Make.Name(), "RegularExpressionValidator2") })
         {
             var page = await browser.Click(await browser.Get("admin/admin_class.aspx"), "Submit", new Dictionary<string, string>
             { ["Classname"] = name, ["Pwriter"] = "p" });
@@ -161,7 +157,7 @@ public class BackOfficeTests(SiteFixture site)
     public async Task CategoryEditLoadsSavesAndDeletesAnEmptyCategory()
     {
         var browser = await Admin();
-        var name = "k" + NewId();
+        var name = "k" + Make.Name();
         var classId = await AddCategory(browser, name, "1");
         var page = await browser.Get($"admin/admin_classEdit.aspx?classId={classId}");
         Assert.Equal(name, page.Find("input[name=ClassName]")!.GetAttribute("value"));
@@ -183,8 +179,8 @@ public class BackOfficeTests(SiteFixture site)
     public async Task CategoryEditRefusesToDeleteACategoryWithArticles()
     {
         var browser = await Admin();
-        var classId = await AddCategory(browser, "d" + NewId());
-        await AddArticle(browser, classId, "t" + NewId());
+        var classId = await AddCategory(browser, "d" + Make.Name());
+        await AddArticle(browser, classId, "t" + Make.Name());
         var page = await browser.Click(await browser.Get($"admin/admin_classEdit.aspx?classId={classId}"), "delect");
         Assert.Contains("你不能删除有文章数的分类!", page.Html);
         Assert.NotNull(await CategoryRow(browser, classId));
@@ -194,11 +190,11 @@ public class BackOfficeTests(SiteFixture site)
     public async Task ArticlesOfACategoryAreListedNewestFirstPageByPageSearchedAndDeleted()
     {
         var browser = await Admin();
-        var classId = await AddCategory(browser, "a" + NewId());
-        var oldest = "o" + NewId();
+        var classId = await AddCategory(browser, "a" + Make.Name());
+        var oldest = "o" + Make.Name();
         await AddArticle(browser, classId, oldest);
         await Task.Delay(1100);
-        var titles = Enumerable.Range(0, 10).Select(_ => "n" + NewId()).ToList();
+        var titles = Enumerable.Range(0, 10).Select(_ => "n" + Make.Name()).ToList();
         foreach (var title in titles) await AddArticle(browser, classId, title);
 
         var page = await browser.Get($"admin/admin_article.aspx?classId={classId}");
@@ -230,10 +226,10 @@ public class BackOfficeTests(SiteFixture site)
     public async Task AddingAnArticleSavesItsFileAndRaisesTheCounts()
     {
         var browser = await Admin();
-        var classId = await AddCategory(browser, "b" + NewId());
+        var classId = await AddCategory(browser, "b" + Make.Name());
         var before = await AdminCount(browser);
-        var title = "t" + NewId();
-        var file = "f" + NewId() + ".txt";
+        var title = "t" + Make.Name();
+        var file = "f" + Make.Name() + ".txt";
         Assert.Contains("添加信息成功", (await AddArticle(browser, classId, title, file)).Html);
 
         Assert.NotNull(await ArticleId(browser, classId, title));
@@ -246,8 +242,8 @@ public class BackOfficeTests(SiteFixture site)
     public async Task AddingAnArticleRefusesAnExeFile()
     {
         var browser = await Admin();
-        var classId = await AddCategory(browser, "e" + NewId());
-        var title = "t" + NewId();
+        var classId = await AddCategory(browser, "e" + Make.Name());
+        var title = "t" + Make.Name();
         Assert.Contains("您选的类型错误", (await AddArticle(browser, classId, title, "run.exe")).Html);
         Assert.Null(await ArticleId(browser, classId, title));
         Assert.Equal("0", await Count(browser, classId));
@@ -257,8 +253,8 @@ public class BackOfficeTests(SiteFixture site)
     public async Task EditingAnArticleLoadsItsFieldsAndSavesWithOrWithoutAFile()
     {
         var browser = await Admin();
-        var classId = await AddCategory(browser, "m" + NewId());
-        var title = "t" + NewId();
+        var classId = await AddCategory(browser, "m" + Make.Name());
+        var title = "t" + Make.Name();
         await AddArticle(browser, classId, title);
         var url = $"admin/admin_articleEdit.aspx?articleid={await ArticleId(browser, classId, title)}";
         var page = await browser.Get(url);
@@ -270,7 +266,7 @@ public class BackOfficeTests(SiteFixture site)
         // A browser posts an empty file part when no file is chosen; an empty file takes the same no-file path.
         page = await browser.Click(page, "xiugai", new Dictionary<string, string> { ["Title"] = title + "x" }, ("Upload", "none.txt", []));
         Assert.Contains("修改信息成功", page.Html);
-        var file = "g" + NewId() + ".txt";
+        var file = "g" + Make.Name() + ".txt";
         page = await browser.Click(await browser.Get(url), "xiugai", new Dictionary<string, string> { ["Title"] = title + "y" }, ("Upload", file, "new"u8.ToArray()));
         Assert.Contains("修改信息成功", page.Html);
         Assert.Single(Directory.GetFiles(Path.Combine(site.RepoRoot, "web", "upfiles"), "*" + file));
@@ -281,8 +277,8 @@ public class BackOfficeTests(SiteFixture site)
     public async Task EditingAnArticleRefusesABatFile()
     {
         var browser = await Admin();
-        var classId = await AddCategory(browser, "r" + NewId());
-        var title = "t" + NewId();
+        var classId = await AddCategory(browser, "r" + Make.Name());
+        var title = "t" + Make.Name();
         await AddArticle(browser, classId, title);
         var page = await browser.Get($"admin/admin_articleEdit.aspx?articleid={await ArticleId(browser, classId, title)}");
         page = await browser.Click(page, "xiugai", new Dictionary<string, string> { ["Title"] = title + "z" }, ("Upload", "x.bat", "echo"u8.ToArray()));
@@ -294,9 +290,9 @@ public class BackOfficeTests(SiteFixture site)
     public async Task MovingCarriesAllArticlesAndTheCountToTheOtherCategory()
     {
         var browser = await Admin();
-        var from = await AddCategory(browser, "f" + NewId());
-        var to = await AddCategory(browser, "g" + NewId());
-        var title = "t" + NewId();
+        var from = await AddCategory(browser, "f" + Make.Name());
+        var to = await AddCategory(browser, "g" + Make.Name());
+        var title = "t" + Make.Name();
         await AddArticle(browser, from, title);
 
         var page = await browser.Click(await browser.Get("admin/admin_move.aspx"), "Submit", new Dictionary<string, string> { ["ClassID"] = from, ["ToClassID"] = to });
@@ -310,7 +306,7 @@ public class BackOfficeTests(SiteFixture site)
     public async Task MovingToTheSameCategoryIsRefused()
     {
         var browser = await Admin();
-        var classId = await AddCategory(browser, "s" + NewId());
+        var classId = await AddCategory(browser, "s" + Make.Name());
         var page = await browser.Click(await browser.Get("admin/admin_move.aspx"), "Submit", new Dictionary<string, string> { ["ClassID"] = classId, ["ToClassID"] = classId });
         Assert.Contains("所选源和目的分类一样，没必要转移!!!", page.Html);
     }

@@ -7,33 +7,9 @@ namespace Enterprise.Tests;
 [Collection("site")]
 public class CourseAdminTests
 {
-    static string NewName(string prefix) => prefix + Guid.NewGuid().ToString("N")[..8];
-
-    /// <summary>The value of the first option of a drop-down whose '-'-separated parts match.</summary>
-    static string? Option(WebPage page, string select, Func<string[], bool> match) =>
-        page.Doc.QuerySelectorAll($"select[name={select}] option").Select(o => o.GetAttribute("value")!)
-            .FirstOrDefault(v => match(v.Split('-')));
-
     /// <summary>The grid row (tr) of DataGrid1 that holds the text.</summary>
     static AngleSharp.Dom.IElement? Row(WebPage page, string text) =>
         page.Doc.QuerySelectorAll("#DataGrid1 tr").FirstOrDefault(r => r.TextContent.Contains(text));
-
-    /// <summary>Adds a subject on Info_Bm.aspx; its id is read from the subject drop-down of Info_Bj.aspx.</summary>
-    static async Task<string> AddSubject(Browser b, string name, string teacher = "teacher")
-    {
-        await b.Click(await b.Get("admin/Info_Bm.aspx"), "AddButton", new Dictionary<string, string>
-        { ["txtTitle"] = name, ["txtRate"] = "2026-09-01", ["txtTeacher"] = teacher });
-        return Option(await b.Get("admin/Info_Bj.aspx"), "dL", p => p[1] == name)!.Split('-')[0];
-    }
-
-    /// <summary>Adds a training class on Info_Bj.aspx; its id is read from the class drop-down of Info_Xk.aspx.</summary>
-    static async Task<string> AddClass(Browser b, string name, string subjectId)
-    {
-        var page = await b.Get("admin/Info_Bj.aspx");
-        await b.Click(page, "AddButton", new Dictionary<string, string>
-        { ["txtTitle"] = name, ["dL"] = Option(page, "dL", p => p[0] == subjectId)! });
-        return Option(await b.Get("admin/Info_Xk.aspx"), "dL", p => p[1] == name)!.Split('-')[0];
-    }
 
     static async Task<int> RecommendedCount(Browser b) =>
         int.Parse((await b.Get("vInfo_Bm.aspx")).Find("#lbl_count")!.TextContent);
@@ -42,23 +18,23 @@ public class CourseAdminTests
     public async Task SubjectIsAddedEditedRecommendedAndDeleted()
     {
         var b = new Browser();
-        var name = NewName("s");
+        var name = Make.Name("s");
         var count = int.Parse((await b.Get("admin/Info_Bm.aspx")).Find("#lbl_count")!.TextContent);
-        var id = await AddSubject(b, name, "t1");
+        var id = await Make.Subject(b, name, "t1");
         Assert.Equal(count + 1, int.Parse((await b.Get("admin/Info_Bm.aspx")).Find("#lbl_count")!.TextContent));
 
         var edit = await b.Get($"admin/Info_Bm.aspx?Editid={id}");
         Assert.Equal(name, edit.Find("input[name=txtTitle]")!.GetAttribute("value"));
         Assert.Null(edit.Find("input[name=AddButton]"));
         await b.Click(edit, "EditButton", new Dictionary<string, string> { ["txtTeacher"] = "t2" });
-        Assert.Equal($"{id}-{name}-t2-2026-09-01", Option(await b.Get("admin/Info_Bj.aspx"), "dL", p => p[0] == id));
+        Assert.Equal($"{id}-{name}-t2-2026-09-01", Make.Option(await b.Get("admin/Info_Bj.aspx"), "dL", p => p[0] == id));
 
         var recommended = await RecommendedCount(b);
         await b.Get($"admin/Info_Bm.aspx?tjid={id}");
         Assert.Equal(recommended + 1, await RecommendedCount(b));
 
         await b.Get($"admin/Info_Bm.aspx?id={id}");
-        Assert.Null(Option(await b.Get("admin/Info_Bj.aspx"), "dL", p => p[0] == id));
+        Assert.Null(Make.Option(await b.Get("admin/Info_Bj.aspx"), "dL", p => p[0] == id));
         Assert.Equal(recommended, await RecommendedCount(b));
     }
 
@@ -67,7 +43,7 @@ public class CourseAdminTests
     {
         var b = new Browser();
         var count = (await b.Get("admin/Info_Bm.aspx")).Find("#lbl_count")!.TextContent;
-        foreach (var (title, time) in new[] { ("", "2026-09-01"), (NewName("s"), "") })
+        foreach (var (title, time) in new[] { ("", "2026-09-01"), (Make.Name("s"), "") })
         {
             var page = await b.Click(await b.Get("admin/Info_Bm.aspx"), "AddButton", new Dictionary<string, string>
             { ["txtTitle"] = title, ["txtRate"] = time, ["txtTeacher"] = "t" });
@@ -85,22 +61,22 @@ public class CourseAdminTests
     public async Task TrainingClassIsAddedEditedAndDeleted()
     {
         var b = new Browser();
-        var subject = NewName("s");
-        var subjectId = await AddSubject(b, subject);
-        var name = NewName("c");
-        var id = await AddClass(b, name, subjectId);
+        var subject = Make.Name("s");
+        var subjectId = await Make.Subject(b, subject);
+        var name = Make.Name("c");
+        var id = await Make.TrainingClass(b, name, subjectId);
         Assert.Contains(subject, Row(await b.Get("admin/Info_Bj.aspx"), name)!.TextContent);
 
         var edit = await b.Get($"admin/Info_Bj.aspx?Editid={id}");
         Assert.Equal(name, edit.Find("input[name=txtTitle]")!.GetAttribute("value"));
-        var renamed = NewName("c");
+        var renamed = Make.Name("c");
         var page = await b.Click(edit, "EditButton", new Dictionary<string, string>
-        { ["txtTitle"] = renamed, ["dL"] = Option(edit, "dL", p => p[0] == subjectId)! });
+        { ["txtTitle"] = renamed, ["dL"] = Make.Option(edit, "dL", p => p[0] == subjectId)! });
         Assert.NotNull(Row(page, renamed));
-        Assert.Equal(id, Option(await b.Get("admin/Info_Xk.aspx"), "dL", p => p[1] == renamed)!.Split('-')[0]);
+        Assert.Equal(id, Make.Option(await b.Get("admin/Info_Xk.aspx"), "dL", p => p[1] == renamed)!.Split('-')[0]);
 
         await b.Get($"admin/Info_Bj.aspx?id={id}");
-        Assert.Null(Option(await b.Get("admin/Info_Xk.aspx"), "dL", p => p[0] == id));
+        Assert.Null(Make.Option(await b.Get("admin/Info_Xk.aspx"), "dL", p => p[0] == id));
     }
 
     [Fact]
@@ -108,25 +84,24 @@ public class CourseAdminTests
     {
         var admin = new Browser();
         await admin.AdminLogin();
-        var category = NewName("k");
-        await admin.Click(await admin.Get("admin/admin_class.aspx"), "Submit", new Dictionary<string, string>
-        { ["Classname"] = category, ["Pwriter"] = "w", ["startime"] = "2026-01-01", ["finishtime"] = "2026-12-31" });
+        var category = Make.Name("k");
+        await Make.Category(admin, category, "w");
 
         var b = new Browser();
-        var first = NewName("s");
-        var second = NewName("s");
-        var firstId = await AddSubject(b, first);
-        var secondId = await AddSubject(b, second);
+        var first = Make.Name("s");
+        var second = Make.Name("s");
+        var firstId = await Make.Subject(b, first);
+        var secondId = await Make.Subject(b, second);
         var page = await b.Get("admin/Info_pzBj.aspx");
         page = await b.Click(page, "AddButton", new Dictionary<string, string>
-        { ["dP"] = Option(page, "dP", p => p[1] == category)!, ["dL"] = Option(page, "dL", p => p[0] == firstId)! });
+        { ["dP"] = Make.Option(page, "dP", p => p[1] == category)!, ["dL"] = Make.Option(page, "dL", p => p[0] == firstId)! });
         Assert.Contains(first, Row(page, category)!.TextContent);
 
         var id = Regex.Match(Row(await b.Get("admin/Info_pzBj.aspx"), category)!.InnerHtml, @"EditID=(\d+)").Groups[1].Value;
         var edit = await b.Get($"admin/Info_pzBj.aspx?Editid={id}");
         Assert.Null(edit.Find("input[name=AddButton]"));
         await b.Click(edit, "EditButton", new Dictionary<string, string>
-        { ["dP"] = Option(edit, "dP", p => p[1] == category)!, ["dL"] = Option(edit, "dL", p => p[0] == secondId)! });
+        { ["dP"] = Make.Option(edit, "dP", p => p[1] == category)!, ["dL"] = Make.Option(edit, "dL", p => p[0] == secondId)! });
         Assert.Contains(second, Row(await b.Get("admin/Info_pzBj.aspx"), category)!.TextContent);
 
         await b.Get($"admin/Info_pzBj.aspx?id={id}");
@@ -136,15 +111,15 @@ public class CourseAdminTests
     [Fact]
     public async Task SelectionIsAddedForAnyUserReviewedAndDeleted()
     {
-        var user = NewName("u");
+        var user = Make.Name("u");
         await new Browser().Register(user, "pw", false);
         var b = new Browser();
-        var className = NewName("c");
-        var classId = await AddClass(b, className, await AddSubject(b, NewName("s")));
+        var className = Make.Name("c");
+        var classId = await Make.TrainingClass(b, className, await Make.Subject(b, Make.Name("s")));
 
         var page = await b.Get("admin/Info_Xk.aspx");
         await b.Click(page, "AddButton", new Dictionary<string, string>
-        { ["dP"] = user, ["dL"] = Option(page, "dL", p => p[0] == classId)! });
+        { ["dP"] = user, ["dL"] = Make.Option(page, "dL", p => p[0] == classId)! });
         var row = Row(await b.Get("admin/Info_Xk.aspx"), user)!;
         Assert.Contains(className, row.TextContent);
         Assert.Contains("未审核", row.TextContent);
@@ -163,10 +138,10 @@ public class CourseAdminTests
     static async Task<(Browser Sender, Browser Receiver, string Title, WebPage List)> SendMessage()
     {
         var (sender, receiver) = (new Browser(), new Browser());
-        var to = NewName("u");
-        await sender.Register(NewName("u"), "pw", false);
+        var to = Make.Name("u");
+        await sender.Register(Make.Name("u"), "pw", false);
         await receiver.Register(to, "pw", true);
-        var title = NewName("m");
+        var title = Make.Name("m");
         var list = await sender.Click(await sender.Get($"guest.aspx?toUser={to}"), "Button3", new Dictionary<string, string>
         { ["tbname"] = "n", ["tbtitle"] = title, ["tbly"] = "question" + title });
         return (sender, receiver, title, list);
@@ -183,7 +158,7 @@ public class CourseAdminTests
         Assert.NotNull(row.QuerySelector("a[href^='admin_v_re.aspx?id=']"));
 
         var other = new Browser();
-        await other.Register(NewName("u"), "pw", false);
+        await other.Register(Make.Name("u"), "pw", false);
         Assert.Null(Row(await other.Get("admin/admin_guest.aspx"), title));
 
         var received = await receiver.Get("admin/admin_guest.aspx");

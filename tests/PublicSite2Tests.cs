@@ -9,8 +9,6 @@ namespace Enterprise.Tests;
 [Collection("site")]
 public class PublicSite2Tests(SiteFixture site)
 {
-    static string NewName(string prefix) => prefix + Guid.NewGuid().ToString("N")[..8];
-
     /// <summary>The grid row (tr) of the grid that holds the text.</summary>
     static IElement? Row(WebPage page, string text, string grid = "DataGrid1") =>
         page.Doc.QuerySelectorAll($"#{grid} tr").FirstOrDefault(r => r.TextContent.Contains(text));
@@ -19,32 +17,15 @@ public class PublicSite2Tests(SiteFixture site)
     static string LinkId(IElement row, string key) =>
         Regex.Match(row.InnerHtml, key + @"=(\d+)", RegexOptions.IgnoreCase).Groups[1].Value;
 
-    /// <summary>Adds a subject on admin/Info_Bm.aspx and returns its id (from its recommend link).</summary>
-    static async Task<string> AddSubject(Browser b, string name)
-    {
-        var page = await b.Click(await b.Get("admin/Info_Bm.aspx"), "AddButton", new Dictionary<string, string>
-        { ["txtTitle"] = name, ["txtRate"] = "2026-09-01", ["txtTeacher"] = "teacher" + name });
-        return LinkId(Row(page, name)!, "tjid");
-    }
-
-    /// <summary>Adds a training class of the subject on admin/Info_Bj.aspx.</summary>
-    static async Task AddClass(Browser b, string name, string subjectId)
-    {
-        var page = await b.Get("admin/Info_Bj.aspx");
-        var option = page.Doc.QuerySelectorAll("select[name=dL] option").Select(o => o.GetAttribute("value")!)
-            .First(v => v.StartsWith(subjectId + "-"));
-        await b.Click(page, "AddButton", new Dictionary<string, string> { ["txtTitle"] = name, ["dL"] = option });
-    }
-
     [Fact]
     public async Task LoggedInUserLeavesAMessageAndLandsOnTheMessageList()
     {
-        var (sender, receiver, to) = (new Browser(), new Browser(), NewName("u"));
-        await sender.Register(NewName("u"), "pw", false);
+        var (sender, receiver, to) = (new Browser(), new Browser(), Make.Name("u"));
+        await sender.Register(Make.Name("u"), "pw", false);
         await receiver.Register(to, "pw", true);
         var form = await sender.Get($"guest.aspx?toUser={to}");
         Assert.Equal(DateTime.Now.Date, DateTime.Parse(form.Find("input[name=tbtime]")!.GetAttribute("value")!).Date);
-        var title = NewName("m");
+        var title = Make.Name("m");
         var list = await sender.Click(form, "Button3", new Dictionary<string, string>
         { ["tbname"] = "name", ["tbtitle"] = title, ["tbly"] = "text" + title });
         Assert.EndsWith("admin/admin_guest.aspx", list.Url.AbsolutePath);
@@ -69,7 +50,7 @@ public class PublicSite2Tests(SiteFixture site)
     {
         var b = new Browser();
         var before = int.Parse((await b.Get("New_InfoView.aspx")).Find("#lbl_count")!.TextContent);
-        var title = NewName("n");
+        var title = Make.Name("n");
         var page = await AddNews(b, await b.Get("New_InfoView.aspx"), title, "body" + title);
         Assert.Equal(before + 1, int.Parse(page.Find("#lbl_count")!.TextContent));
         var id = LinkId(Row(page, title)!, "id");
@@ -88,7 +69,7 @@ public class PublicSite2Tests(SiteFixture site)
     {
         var b = new Browser();
         var form = await b.Get("New_InfoView.aspx");
-        foreach (var (title, content) in new[] { ("", "body"), (NewName("n"), " ") })
+        foreach (var (title, content) in new[] { ("", "body"), (Make.Name("n"), " ") })
         {
             var page = await AddNews(b, form, title, content);
             Assert.Contains("请输入完整资料!", page.Html);
@@ -100,9 +81,9 @@ public class PublicSite2Tests(SiteFixture site)
     public async Task RecommendedSubjectsListsOnlyThoseMarked()
     {
         var b = new Browser();
-        var (marked, plain) = (NewName("s"), NewName("s"));
-        await b.Get($"admin/Info_Bm.aspx?tjid={await AddSubject(b, marked)}");
-        await AddSubject(b, plain);
+        var (marked, plain) = (Make.Name("s"), Make.Name("s"));
+        await b.Get($"admin/Info_Bm.aspx?tjid={await Make.Subject(b, marked, "teacher" + marked)}");
+        await Make.Subject(b, plain);
         var page = await b.Get("vInfo_Bm.aspx");
         Assert.Contains("teacher" + marked, Row(page, marked)!.TextContent);
         Assert.Null(Row(page, plain));
@@ -112,8 +93,8 @@ public class PublicSite2Tests(SiteFixture site)
     public async Task TrainingClassesAreListedWithTheirCount()
     {
         var b = new Browser();
-        var (subject, name) = (NewName("s"), NewName("c"));
-        await AddClass(b, name, await AddSubject(b, subject));
+        var (subject, name) = (Make.Name("s"), Make.Name("c"));
+        await Make.TrainingClass(b, name, await Make.Subject(b, subject));
         var page = await b.Get("vInfo_Bj.aspx");
         Assert.Contains(subject, Row(page, name)!.TextContent);
         Assert.Equal(page.Doc.QuerySelectorAll("#DataGrid1 tr").Length - 1, int.Parse(page.Find("#lbl_count")!.TextContent));
@@ -123,8 +104,8 @@ public class PublicSite2Tests(SiteFixture site)
     public async Task StudentSelectsAClassWhichIsReviewedUnreviewedAndDeleted()
     {
         var admin = new Browser();
-        var (user, className) = (NewName("u"), NewName("c"));
-        await AddClass(admin, className, await AddSubject(admin, NewName("s")));
+        var (user, className) = (Make.Name("u"), Make.Name("c"));
+        await Make.TrainingClass(admin, className, await Make.Subject(admin, Make.Name("s")));
         var b = new Browser();
         await b.Register(user, "pw", false);
 
@@ -158,8 +139,7 @@ public class PublicSite2Tests(SiteFixture site)
         {
             var form = await user.Get($"admin/Uadmin_articleAdd.aspx?classId={classId}");
             if (!form.Html.Contains("对不起 没有该课题信息")) return form;
-            categories = await sys.Click(categories, "Submit", new Dictionary<string, string>
-            { ["Classname"] = NewName("k"), ["Pwriter"] = "w", ["ddlState"] = "1", ["startime"] = "2026-01-01", ["finishtime"] = "2026-12-31" });
+            categories = await Make.Category(sys, Make.Name("k"), "w", "1", categories);
         }
         throw new InvalidOperationException($"category {classId} was not made");
     }
@@ -190,10 +170,10 @@ public class PublicSite2Tests(SiteFixture site)
     public async Task TeacherPublishesCoursewareWithAFile()
     {
         var b = new Browser();
-        await b.Register(NewName("t"), "pw", true);
+        await b.Register(Make.Name("t"), "pw", true);
         var form = await PublishForm(b, 14);
         var count = await ArticleCount("14");
-        var title = NewName("a");
+        var title = Make.Name("a");
         var page = await Publish(b, form, title, title + ".txt");
         Assert.Contains("发布成功", page.Html);
 
@@ -206,8 +186,8 @@ public class PublicSite2Tests(SiteFixture site)
     public async Task PublishingRefusesABlockedFileTypeAndAnUnknownCategory()
     {
         var b = new Browser();
-        await b.Register(NewName("s"), "pw", false);
-        var title = NewName("a");
+        await b.Register(Make.Name("s"), "pw", false);
+        var title = Make.Name("a");
         var form = await PublishForm(b, 13);
         var count = await ArticleCount("13");
         var page = await Publish(b, form, title, title + ".aspx");

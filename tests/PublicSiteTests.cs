@@ -8,7 +8,6 @@ namespace Enterprise.Tests;
 [Collection("site")]
 public class PublicSiteTests
 {
-    static string Uid() => Guid.NewGuid().ToString("N")[..8];
 
     /// <summary>A front-page topic made in the back office with 11 articles: the first one second(s)
     /// older than the rest, the last one newer, so that newest-first paging is certain.</summary>
@@ -21,9 +20,9 @@ public class PublicSiteTests
     {
         var admin = new Browser();
         await admin.AdminLogin();
-        var id = Uid();
+        var id = Make.Name();
         var (name, leader) = ("t" + id, "p" + id);
-        await AddClass(admin, name, leader, "0");
+        await Make.Category(admin, name, leader, "0");
         var classId = int.Parse(TopicLink(await admin.Get("Default.aspx"), name)!.GetAttribute("href")!.Split('=')[1]);
         var titles = Enumerable.Range(0, 11).Select(i => $"a{i}x{id}").ToArray();
         var file = Encoding.UTF8.GetBytes("courseware " + id);
@@ -35,14 +34,6 @@ public class PublicSiteTests
             Assert.Contains("发布成功", page.Html);
         }
         return new Topic(classId, name, leader, titles, "c{0}c" + id, file);
-    }
-
-    /// <summary>Adds a category on admin/admin_class.aspx; a front one (shows 0) is found on the home page's list.</summary>
-    static async Task AddClass(Browser admin, string name, string leader, string shows)
-    {
-        var page = await admin.Click(await admin.Get("admin/admin_class.aspx"), "Submit", new Dictionary<string, string>
-        { ["Classname"] = name, ["Pwriter"] = leader, ["ddlState"] = shows, ["startime"] = "2024-01-01", ["finishtime"] = "2024-12-31" });
-        Assert.Contains("添加分类成功", page.Html);
     }
 
     static IElement? TopicLink(WebPage home, string name) =>
@@ -69,7 +60,7 @@ public class PublicSiteTests
         foreach (var teacher in new[] { true, false })
         {
             var browser = new Browser();
-            var name = "n" + Uid();
+            var name = "n" + Make.Name();
             await browser.Register(name, "pw", teacher);
             var page = await browser.Get("showvote.aspx");
             Assert.Contains(name + "已经登陆了", page.Html);
@@ -87,7 +78,7 @@ public class PublicSiteTests
     public async Task EditProfileFillsTheFormAndSavesAChange()
     {
         var browser = new Browser();
-        var name = "e" + Uid();
+        var name = "e" + Make.Name();
         await browser.Register(name, "pw1", false);
         var form = await browser.Get("edit.aspx?id=" + name);
         Assert.Equal((name, "pw1"), (Value(form, "txtUserName"), Value(form, "txtPsw")));
@@ -102,7 +93,7 @@ public class PublicSiteTests
     public async Task EditProfileRefusesAnEmptyPassword()
     {
         var browser = new Browser();
-        await browser.Register("e" + Uid(), "pw1", true);
+        await browser.Register("e" + Make.Name(), "pw1", true);
         var refused = await browser.Click(await browser.Get("edit.aspx"), "Button1", new Dictionary<string, string> { ["txtPsw"] = "", ["t1"] = "other" });
         Assert.Contains("密码未填写", refused.Html);
         var after = await browser.Get("edit.aspx");
@@ -115,9 +106,9 @@ public class PublicSiteTests
         var t = await SharedTopic();
         var admin = new Browser();
         await admin.AdminLogin();
-        var hidden = "h" + Uid();
-        await AddClass(admin, hidden, "p", "1");
-        var news = "news" + Uid();
+        var hidden = "h" + Make.Name();
+        await Make.Category(admin, hidden, "p", "1");
+        var news = "news" + Make.Name();
         var newsForm = await admin.Get("New_InfoView.aspx");
         await admin.Click(newsForm, "ImageButton1.x", new Dictionary<string, string> { ["ImageButton1.x"] = "1", ["ImageButton1.y"] = "1", ["tbx_pgId"] = news, ["tbx_pgName"] = "text" });
 
@@ -209,20 +200,14 @@ public class PublicSiteTests
 
         // access: a subject, a training class of it, the topic linked to the subject, the student's selection of the class
         var admin = new Browser();
-        var subject = "sub" + Uid();
-        var bm = await admin.Get("admin/Info_Bm.aspx");
-        await admin.Click(bm, "AddButton", new Dictionary<string, string> { ["txtTitle"] = subject, ["txtRate"] = "2024", ["txtTeacher"] = "teacher" });
-        var bj = await admin.Get("admin/Info_Bj.aspx");
-        var subjectOption = bj.Doc.QuerySelectorAll("#dL option").First(o => o.TextContent.Contains(subject)).TextContent;
-        var className = "cls" + Uid();
-        await admin.Click(bj, "AddButton", new Dictionary<string, string> { ["txtTitle"] = className, ["dL"] = subjectOption });
+        var subjectId = await Make.Subject(admin, Make.Name("sub"));
+        var classId = await Make.TrainingClass(admin, Make.Name("cls"), subjectId);
         var pz = await admin.Get("admin/Info_pzBj.aspx");
-        await admin.Click(pz, "AddButton", new Dictionary<string, string> { ["dP"] = $"{t.ClassId}-{t.Name}", ["dL"] = subjectOption });
-        var student = "s" + Uid();
+        await admin.Click(pz, "AddButton", new Dictionary<string, string> { ["dP"] = $"{t.ClassId}-{t.Name}", ["dL"] = Make.Option(pz, "dL", p => p[0] == subjectId)! });
+        var student = "s" + Make.Name();
         await browser.Register(student, "pw", false);
         var xk = await browser.Get("Info_Xk.aspx?UserName=" + student);
-        var classOption = xk.Doc.QuerySelectorAll("#dL option").First(o => o.TextContent.Contains(className)).TextContent;
-        await browser.Click(xk, "AddButton", new Dictionary<string, string> { ["dL"] = classOption, ["dP"] = student });
+        await browser.Click(xk, "AddButton", new Dictionary<string, string> { ["dL"] = Make.Option(xk, "dL", p => p[0] == classId)!, ["dP"] = student });
 
         page = await browser.Get($"list.aspx?articleid={articleId}");
         var file = await browser.Click(page, "Button1");
@@ -237,7 +222,7 @@ public class PublicSiteTests
         var browser = new Browser();
         var url = $"list.aspx?articleid={await ArticleId(browser, t, t.Titles[4])}";
         Assert.Contains("未登陆禁止下载", (await browser.Click(await browser.Get(url), "Button1")).Html);
-        await browser.Register("s" + Uid(), "pw", false);
+        await browser.Register("s" + Make.Name(), "pw", false);
         Assert.Contains("您选的课不和这个类别课件关联", (await browser.Click(await browser.Get(url), "Button1")).Html);
     }
 }

@@ -162,3 +162,40 @@ public sealed class Browser
         return new WebPage(response.RequestMessage!.RequestUri!, response.StatusCode, html, doc);
     }
 }
+
+/// <summary>Names and rows that the tests make through the site's own pages.</summary>
+public static class Make
+{
+    public static string Name(string prefix = "") => prefix + Guid.NewGuid().ToString("N")[..8];
+
+    /// <summary>Adds a category on admin/admin_class.aspx (shows 0: front, 1: back) as the logged-in system administrator.</summary>
+    public static async Task<WebPage> Category(Browser admin, string name, string leader, string shows = "0", WebPage? form = null)
+    {
+        var page = await admin.Click(form ?? await admin.Get("admin/admin_class.aspx"), "Submit", new Dictionary<string, string>
+        { ["Classname"] = name, ["Pwriter"] = leader, ["ddlState"] = shows, ["startime"] = "2024-01-01", ["finishtime"] = "2024-12-31" });
+        Assert.Contains("添加分类成功", page.Html);
+        return page;
+    }
+
+    /// <summary>The value of the first option of a drop-down whose '-'-separated parts match.</summary>
+    public static string? Option(WebPage page, string select, Func<string[], bool> match) =>
+        page.Doc.QuerySelectorAll($"select[name={select}] option").Select(o => o.GetAttribute("value")!)
+            .FirstOrDefault(v => match(v.Split('-')));
+
+    /// <summary>Adds a subject on admin/Info_Bm.aspx; its id is read from the subject drop-down of admin/Info_Bj.aspx.</summary>
+    public static async Task<string> Subject(Browser b, string name, string teacher = "teacher")
+    {
+        await b.Click(await b.Get("admin/Info_Bm.aspx"), "AddButton", new Dictionary<string, string>
+        { ["txtTitle"] = name, ["txtRate"] = "2026-09-01", ["txtTeacher"] = teacher });
+        return Option(await b.Get("admin/Info_Bj.aspx"), "dL", p => p[1] == name)!.Split('-')[0];
+    }
+
+    /// <summary>Adds a training class on admin/Info_Bj.aspx; its id is read from the class drop-down of admin/Info_Xk.aspx.</summary>
+    public static async Task<string> TrainingClass(Browser b, string name, string subjectId)
+    {
+        var page = await b.Get("admin/Info_Bj.aspx");
+        await b.Click(page, "AddButton", new Dictionary<string, string>
+        { ["txtTitle"] = name, ["dL"] = Option(page, "dL", p => p[0] == subjectId)! });
+        return Option(await b.Get("admin/Info_Xk.aspx"), "dL", p => p[1] == name)!.Split('-')[0];
+    }
+}
