@@ -1,8 +1,9 @@
 -- db/schema.sql: the database of the site (catalog newspd) in plain T-SQL, one batch per object.
--- Tables, views, stored procedures and the seed rows: one system administrator (admin / admin)
--- and the vote that Default.aspx shows. It runs unchanged on Microsoft SQL Server and on the SQL
--- Server stand-in in stubs/SqlServer/ (which maps it to SQLite), so it keeps to a small subset:
--- procedure bodies are plain statements (no IF, DECLARE, variables or SET NOCOUNT).
+-- Tables, views, stored procedures and the seed rows: one system administrator (admin / admin),
+-- the two courseware topics and the vote that Default.aspx shows. It runs unchanged on Microsoft
+-- SQL Server and on the SQL Server stand-in in stubs/SqlServer/ (which maps it to SQLite), so it
+-- keeps to a small subset: procedure bodies are plain statements (no IF, DECLARE, variables or
+-- SET NOCOUNT).
 -- Chinese literals here carry the N prefix. The SQL of the site itself writes its Chinese literals
 -- without it, so a real SQL Server database for it needs a Chinese collation (Chinese_PRC_CI_AS).
 -- Public site: tblUser, tblNew, guest, voteName, voteMaster. Courses: tblSubject, 培训班信息,
@@ -90,10 +91,9 @@ create table voteName (
 )
 GO
 
-create table voteMaster (
-    voteID int,
-    voteSum int default 0
-)
+-- a vote's total: the sum of its choices' counts, which the vote raises
+create view voteMaster as
+select voteID, sum(voteSums) as voteSum from voteName group by voteID
 GO
 
 create table tblSubject (
@@ -255,7 +255,19 @@ insert into db_admin (username, password, userclass, classname, popedom, remark,
 values ('admin', 'admin', N'系统管理员', '', 'addnews,addnchk,chgnews,chknews,remark', N'系统管理员', 0)
 GO
 
-insert into voteMaster (voteID, voteSum) values (1, 0)
+-- the two topics that the navigation bar's publishing links name (13 students, 14 teachers)
+set identity_insert db_fClass on
+GO
+
+insert into db_fClass (classId, className, Pwriter, startime, finishtime, ArticleNums, shows)
+values (13, N'学生课件', 'admin', '', '', 0, 0)
+GO
+
+insert into db_fClass (classId, className, Pwriter, startime, finishtime, ArticleNums, shows)
+values (14, N'教师课件', 'admin', '', '', 0, 0)
+GO
+
+set identity_insert db_fClass off
 GO
 
 insert into voteName (voteID, votenrong, voteSums) values (1, N'很好', 0)

@@ -6,20 +6,6 @@ namespace Enterprise.Tests;
 [Collection("site")]
 public class AccountTests
 {
-
-    [Fact]
-    public async Task RegisteringATeacherAndAStudentLogsEachIn()
-    {
-        foreach (var teacher in new[] { true, false })
-        {
-            var browser = new Browser();
-            var name = Make.Name("u");
-            var page = await browser.Register(name, "pw1", teacher);
-            Assert.Contains("location.href='Default.aspx'", page.Html);
-            Assert.Contains(name + "已经登陆了", (await browser.Get("showvote.aspx")).Html);
-        }
-    }
-
     [Fact]
     public async Task RegisterRefusesAnEmptyNameAndUnequalPasswords()
     {

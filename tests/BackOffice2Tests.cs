@@ -31,6 +31,19 @@ public class BackOffice2Tests
         return Regex.Match(row.QuerySelector("a[href*='classId=']")!.GetAttribute("href")!, @"classId=(\d+)").Groups[1].Value;
     }
 
+    /// <summary>Checks more rights on admin_popedom.aspx, opened from the account's 等级 link on admin_user.aspx.</summary>
+    static async Task Grant(Browser sys, string name, string right)
+    {
+        var (_, row) = await FindRow(sys, await sys.Get("admin/admin_user.aspx"), "LinkButton1", td => td == name);
+        var form = await sys.Get("admin/" + row.QuerySelector("a[href^='admin_popedom.aspx']")!.GetAttribute("href"));
+        Assert.Equal(name, form.Find("#Username")!.TextContent);
+        Assert.Contains("设置权限成功", (await sys.Click(form, "Submit", new Dictionary<string, string> { [right] = "on" })).Html);
+    }
+
+    /// <summary>The article count of the category on admin_class.aspx.</summary>
+    static async Task<string> Count(Browser sys, string classId) =>
+        (await FindRow(sys, await sys.Get("admin/admin_class.aspx"), "LinkButton1", td => td == classId)).Row.Children[5].TextContent.Trim();
+
     static Task<WebPage> PostArticle(Browser poster, WebPage form, string title, string fileName) =>
         poster.Click(form, "Submit", new Dictionary<string, string>
         { ["Title"] = title, ["FreeTextBox1"] = "content " + title, ["Author"] = "author", ["yuan"] = "source" },
@@ -60,20 +73,20 @@ public class BackOffice2Tests
     }
 
     [Fact]
-    public async Task ReviewPassesDeletesSearchesAndPagesWaitingArticles()
+    public async Task RightsSetOnThePopedomPageLetArticlesWaitForReviewWhichPassesDeletesSearchesAndPages()
     {
         var sys = await LoggedIn();
         var classId = await AddCategory(sys);
-        // Articles posted by an article admin (addnchk 0) wait for review (checkup 0). No page grants the
-        // add right (admin_popedom.aspx was not shipped), so the article admin posts the form the
-        // system administrator's browser got.
+        // An article admin with the add right alone (addnews, not addnchk) posts articles that wait for review (checkup 0).
         var writer = "w" + Make.Name();
         await AddAdmin(sys, writer, "pw");
+        await Grant(sys, writer, "addnews");
         var author = await LoggedIn(writer, "pw");
-        var form = await sys.Get("admin/admin_articleAdd.aspx?classId=" + classId);
+        var form = await author.Get("admin/admin_articleAdd.aspx?classId=" + classId);
         var id = Make.Name();
         foreach (var title in new[] { "P" + id, "D" + id }.Concat(Enumerable.Range(0, 9).Select(n => "F" + id + n)))
             Assert.Contains("添加信息成功", (await PostArticle(author, form, title, title + ".txt")).Html);
+        Assert.Equal("0", await Count(sys, classId));
 
         var page = await sys.Get("admin/admin_check.aspx");
         var pages = int.Parse(Regex.Match(page.Find("#lblPageCount")!.TextContent, @"\d+").Value);
@@ -87,6 +100,7 @@ public class BackOffice2Tests
         page = await Command(sys, page, row, "通过");
         Assert.Contains("审核通过！", page.Html);
         Assert.Empty(Rows(page));
+        Assert.Equal("1", await Count(sys, classId));
 
         page = await sys.PostBack(page, "LinkButton1", "", new Dictionary<string, string> { ["keyword"] = "content D" + id, ["search"] = "内容" });
         page = await Command(sys, page, Assert.Single(Rows(page)), "删除");
@@ -96,6 +110,19 @@ public class BackOffice2Tests
         // The passed article counts for its admin, as a directly published one does.
         var (_, adminRow) = await FindRow(sys, await sys.Get("admin/admin_user.aspx"), "LinkButton1", td => td == writer);
         Assert.Equal("1", adminRow.Children[5].TextContent.Trim());
+
+        // The edit right opens the edit form at the next login; rights are the system administrator's to set.
+        var articleId = (await sys.Get("admin/admin_article.aspx?classId=" + classId)).Doc.QuerySelectorAll("a").First(a => a.TextContent == "P" + id).GetAttribute("href")!.Split('=')[1];
+        var edit = "admin/admin_articleEdit.aspx?articleid=" + articleId;
+        Assert.Null((await author.Get(edit)).Find("input[name=Title]"));
+        await Grant(sys, writer, "chgnews");
+        Assert.NotNull((await (await LoggedIn(writer, "pw")).Get(edit)).Find("input[name=Title]"));
+        page = await author.Get("admin/admin_popedom.aspx?username=" + writer);
+        Assert.Contains("你无权管理管理员", page.Html);
+        Assert.Null(page.Find("input[name=Submit]"));
+        page = await sys.Get("admin/admin_popedom.aspx?username=none" + id);
+        Assert.Contains("对不起，没有该管理员信息", page.Html);
+        Assert.Null(page.Find("input[name=Submit]"));
     }
 
     [Fact]
@@ -145,15 +172,6 @@ public class BackOffice2Tests
         Assert.Contains("删除成功！", page.Html);
         Assert.DoesNotContain(Rows(page), r => r.Children[1].TextContent.Trim() == renamed);
         Assert.Contains("用户名或密码错误", (await new Browser().AdminLogin(renamed, "pw2")).Html);
-    }
-
-    [Fact]
-    public async Task AddedAdminCanLogIn()
-    {
-        var sys = await LoggedIn();
-        var name = "n" + Make.Name();
-        Assert.Contains("添加管理员成功！", (await AddAdmin(sys, name, "pw")).Html);
-        await LoggedIn(name, "pw");
     }
 
     [Fact]

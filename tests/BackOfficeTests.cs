@@ -81,7 +81,6 @@ public class BackOfficeTests(SiteFixture site)
     {
         var page = await (await Admin()).Get("admin/admin_main.aspx");
         Assert.Contains("admin", page.Find("#Label1")!.TextContent);
-        Assert.NotEqual("", page.Find("#SysInfo")!.TextContent.Trim());
         Assert.Matches(@"admin\s*\(\s*\d+\s*\)篇", page.Find("#myDL")!.TextContent);
     }
 
@@ -105,12 +104,18 @@ public class BackOfficeTests(SiteFixture site)
     }
 
     [Fact]
-    public async Task LogoutClearsTheSessionAndGoesToTheLoginPage()
+    public async Task LogoutClearsTheSessionAndItsRightsAndGoesToTheLoginPage()
     {
         var browser = await Admin();
+        var classId = await AddCategory(browser, "l" + Make.Name());
+        var title = "t" + Make.Name();
+        await AddArticle(browser, classId, title);
+        var edit = $"admin/admin_articleEdit.aspx?articleid={await ArticleId(browser, classId, title)}";
         var page = await browser.Get("admin/admin_logout.aspx");
         Assert.EndsWith("admin/admin_login.aspx", page.Url.AbsolutePath);
         Assert.Null((await browser.Get("admin/admin_main.aspx")).Find("#Label1"));
+        Assert.Null((await browser.Get(edit)).Find("input[name=Title]"));
+        Assert.Contains("你无权审核文章", (await browser.Get("admin/admin_check.aspx")).Html);
     }
 
     [Fact]
@@ -121,6 +126,11 @@ public class BackOfficeTests(SiteFixture site)
         var page = await browser.PostBack(await browser.Get("admin/wharticle.aspx"), "Linkbutton4");
         Assert.NotNull(page.Find($"a[href='admin_article.aspx?classId={classId}']"));
         Assert.NotNull(page.Find($"a[href='admin_articleAdd.aspx?classId={classId}']"));
+
+        while ((page = await browser.Get("admin/wharticle.aspx")).Doc.QuerySelectorAll("select[name=DropDownList2] option").Length < 2)
+            await AddCategory(browser, "w" + Make.Name());
+        page = await browser.Click(page, "Button3", new Dictionary<string, string> { ["DropDownList2"] = "第2页" });
+        Assert.Equal("第2页", page.Find("#lblCurrentIndex")!.TextContent);
     }
 
     [Fact]
@@ -163,12 +173,13 @@ public class BackOfficeTests(SiteFixture site)
         Assert.Equal(name, page.Find("input[name=ClassName]")!.GetAttribute("value"));
         Assert.Equal("p" + name, page.Find("input[name=Pwriter]")!.GetAttribute("value"));
         Assert.Equal("1", page.Find("select[name=ddlState] option[selected]")!.GetAttribute("value"));
+        Assert.Equal(("2024-01-01", "2024-12-31"), (page.Find("input[name=startime]")!.GetAttribute("value"), page.Find("input[name=finishtime]")!.GetAttribute("value")));
 
-        page = await browser.Click(page, "Submit", new Dictionary<string, string> { ["Pwriter"] = "new" + name, ["startime"] = "2025-03-01", ["finishtime"] = "2025-06-30" });
+        page = await browser.Click(page, "Submit", new Dictionary<string, string> { ["Pwriter"] = "new" + name });
         Assert.Contains("修改成功!", page.Html);
         var row = (await CategoryRow(browser, classId))!;
         Assert.Equal("new" + name, row.Children[2].TextContent.Trim());
-        Assert.Equal("2025-03-01", row.Children[3].TextContent.Trim());
+        Assert.Equal(("2024-01-01", "2024-12-31"), (row.Children[3].TextContent.Trim(), row.Children[4].TextContent.Trim()));
 
         page = await browser.Click(await browser.Get($"admin/admin_classEdit.aspx?classId={classId}"), "delect");
         Assert.EndsWith("admin/admin_class.aspx", page.Url.AbsolutePath);

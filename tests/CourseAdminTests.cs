@@ -11,6 +11,10 @@ public class CourseAdminTests
     static AngleSharp.Dom.IElement? Row(WebPage page, string text) =>
         page.Doc.QuerySelectorAll("#DataGrid1 tr").FirstOrDefault(r => r.TextContent.Contains(text));
 
+    /// <summary>The row of admin/Info_pzBj.aspx that holds the text, on any page of its grid.</summary>
+    static async Task<AngleSharp.Dom.IElement?> LinkRow(Browser b, string text) =>
+        (await b.GridPages("admin/Info_pzBj.aspx")).Select(p => Row(p, text)).FirstOrDefault(r => r != null);
+
     static async Task<int> RecommendedCount(Browser b) =>
         int.Parse((await b.Get("vInfo_Bm.aspx")).Find("#lbl_count")!.TextContent);
 
@@ -22,6 +26,8 @@ public class CourseAdminTests
         var count = int.Parse((await b.Get("admin/Info_Bm.aspx")).Find("#lbl_count")!.TextContent);
         var id = await Make.Subject(b, name, "t1");
         Assert.Equal(count + 1, int.Parse((await b.Get("admin/Info_Bm.aspx")).Find("#lbl_count")!.TextContent));
+        for (var n = count + 1; n < 11; n++) await Make.Subject(b, Make.Name("s"));
+        Browser.SecondPageDiffers(await b.GridPages("admin/Info_Bm.aspx"));
 
         var edit = await b.Get($"admin/Info_Bm.aspx?Editid={id}");
         Assert.Equal(name, edit.Find("input[name=txtTitle]")!.GetAttribute("value"));
@@ -93,19 +99,24 @@ public class CourseAdminTests
         var firstId = await Make.Subject(b, first);
         var secondId = await Make.Subject(b, second);
         var page = await b.Get("admin/Info_pzBj.aspx");
+        // links of the seeded topic 13 until the grid has a second page
+        for (var n = int.Parse(page.Find("#lbl_count")!.TextContent); n < 10; n++)
+            page = await b.Click(page, "AddButton", new Dictionary<string, string>
+            { ["dP"] = Make.Option(page, "dP", p => p[0] == "13")!, ["dL"] = Make.Option(page, "dL", p => p[0] == secondId)! });
         page = await b.Click(page, "AddButton", new Dictionary<string, string>
         { ["dP"] = Make.Option(page, "dP", p => p[1] == category)!, ["dL"] = Make.Option(page, "dL", p => p[0] == firstId)! });
-        Assert.Contains(first, Row(page, category)!.TextContent);
+        Browser.SecondPageDiffers(await b.GridPages("admin/Info_pzBj.aspx"));
+        Assert.Contains(first, (await LinkRow(b, category))!.TextContent);
 
-        var id = Regex.Match(Row(await b.Get("admin/Info_pzBj.aspx"), category)!.InnerHtml, @"EditID=(\d+)").Groups[1].Value;
+        var id = Regex.Match((await LinkRow(b, category))!.InnerHtml, @"EditID=(\d+)").Groups[1].Value;
         var edit = await b.Get($"admin/Info_pzBj.aspx?Editid={id}");
         Assert.Null(edit.Find("input[name=AddButton]"));
         await b.Click(edit, "EditButton", new Dictionary<string, string>
         { ["dP"] = Make.Option(edit, "dP", p => p[1] == category)!, ["dL"] = Make.Option(edit, "dL", p => p[0] == secondId)! });
-        Assert.Contains(second, Row(await b.Get("admin/Info_pzBj.aspx"), category)!.TextContent);
+        Assert.Contains(second, (await LinkRow(b, category))!.TextContent);
 
         await b.Get($"admin/Info_pzBj.aspx?id={id}");
-        Assert.Null(Row(await b.Get("admin/Info_pzBj.aspx"), category));
+        Assert.Null(await LinkRow(b, category));
     }
 
     [Fact]

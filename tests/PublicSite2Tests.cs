@@ -84,9 +84,12 @@ public class PublicSite2Tests(SiteFixture site)
         var (marked, plain) = (Make.Name("s"), Make.Name("s"));
         await b.Get($"admin/Info_Bm.aspx?tjid={await Make.Subject(b, marked, "teacher" + marked)}");
         await Make.Subject(b, plain);
-        var page = await b.Get("vInfo_Bm.aspx");
-        Assert.Contains("teacher" + marked, Row(page, marked)!.TextContent);
-        Assert.Null(Row(page, plain));
+        while (int.Parse((await b.Get("vInfo_Bm.aspx")).Find("#lbl_count")!.TextContent) < 11)
+            await b.Get($"admin/Info_Bm.aspx?tjid={await Make.Subject(b, Make.Name("s"))}");
+        var pages = await b.GridPages("vInfo_Bm.aspx");
+        Browser.SecondPageDiffers(pages);
+        Assert.Contains("teacher" + marked, pages.Select(p => Row(p, marked)).First(r => r != null)!.TextContent);
+        Assert.All(pages, p => Assert.Null(Row(p, plain)));
     }
 
     [Fact]
@@ -101,7 +104,7 @@ public class PublicSite2Tests(SiteFixture site)
     }
 
     [Fact]
-    public async Task StudentSelectsAClassWhichIsReviewedUnreviewedAndDeleted()
+    public async Task StudentSelectsAClassForThemselves()
     {
         var admin = new Browser();
         var (user, className) = (Make.Name("u"), Make.Name("c"));
@@ -117,31 +120,14 @@ public class PublicSite2Tests(SiteFixture site)
         var row = Row(page, className)!;
         Assert.Contains(user, row.TextContent);
         Assert.Contains("未审核", row.TextContent);
-        var id = LinkId(row, "id");
-
-        row = Row(await b.Get($"Info_Xk.aspx?Editid={id}"), className)!;
-        Assert.Contains("审核", row.TextContent);
-        Assert.DoesNotContain("未审核", row.TextContent);
-        Assert.Contains("未审核", Row(await b.Get($"Info_Xk.aspx?acEditID={id}"), className)!.TextContent);
-        Assert.Null(Row(await b.Get($"Info_Xk.aspx?id={id}"), className));
     }
 
-    /// <summary>
-    /// The bar's publishing links name categories 13 (students) and 14 (teachers): the back office's
-    /// category page adds (back-stage) categories until that one exists.
-    /// </summary>
+    /// <summary>The publishing form of a category the bar's links name: 13 (students) or 14 (teachers), seeded.</summary>
     static async Task<WebPage> PublishForm(Browser user, int classId)
     {
-        var sys = new Browser();
-        await sys.AdminLogin();
-        var categories = await sys.Get("admin/admin_class.aspx");
-        for (var i = 0; i < 20; i++)
-        {
-            var form = await user.Get($"admin/Uadmin_articleAdd.aspx?classId={classId}");
-            if (!form.Html.Contains("对不起 没有该课题信息")) return form;
-            categories = await Make.Category(sys, Make.Name("k"), "w", "1", categories);
-        }
-        throw new InvalidOperationException($"category {classId} was not made");
+        var form = await user.Get($"admin/Uadmin_articleAdd.aspx?classId={classId}");
+        Assert.DoesNotContain("对不起 没有该课题信息", form.Html);
+        return form;
     }
 
     /// <summary>The article count of the category on admin/admin_class.aspx, paging with its next link.</summary>

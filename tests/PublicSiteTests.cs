@@ -112,13 +112,18 @@ public class PublicSiteTests
         var newsForm = await admin.Get("New_InfoView.aspx");
         await admin.Click(newsForm, "ImageButton1.x", new Dictionary<string, string> { ["ImageButton1.x"] = "1", ["ImageButton1.y"] = "1", ["tbx_pgId"] = news, ["tbx_pgName"] = "text" });
 
-        var home = await new Browser().Get("Default.aspx");
+        var visitor = new Browser();
+        var home = await visitor.Get("Default.aspx");
         Assert.Equal($"show.aspx?classId={t.ClassId}", TopicLink(home, t.Name)?.GetAttribute("href"));
         Assert.Null(TopicLink(home, hidden));
         Assert.NotNull(home.Find("#MyDataGrid a[href^='show.aspx?classId=']"));
         Assert.Equal(10, home.Doc.QuerySelectorAll("a[href^='list.aspx?articleid=']").Count(a => a.TextContent.Contains(t.Titles[0][^9..])));
         Assert.Matches(@"^shownew\.aspx\?id=\d+$", home.Doc.QuerySelectorAll("a").First(a => a.TextContent == news).GetAttribute("href"));
         Assert.NotNull(home.Find("a[href='uLogin.aspx']"));
+
+        var paged = await visitor.PostBack(home, "btnNext");
+        Assert.NotNull(TopicLink(paged, t.Name));
+        Assert.Contains(news, paged.Html);
     }
 
     [Fact]
@@ -126,15 +131,17 @@ public class PublicSiteTests
     {
         var browser = new Browser();
         static int Count(WebPage page) => int.Parse(page.Doc.QuerySelectorAll("#GridView1 tr").First(r => r.TextContent.Contains("一般")).QuerySelectorAll("td")[2].TextContent);
+        static int Total(WebPage page) => int.Parse(page.Doc.QuerySelectorAll("#GridView2 tr")[1].QuerySelectorAll("td")[1].TextContent);
         var results = await browser.Click(await browser.Get("Default.aspx"), "Button3");
         Assert.EndsWith("/showvote.aspx", results.Url.AbsolutePath);
-        var before = Count(results);
+        var (before, total) = (Count(results), Total(results));
 
         var home = await browser.Get("Default.aspx");
         var option = Value(home, home.Doc.QuerySelectorAll("label").First(l => l.TextContent == "一般").GetAttribute("for")!);
         var voted = await browser.Click(home, "Button2", new Dictionary<string, string> { ["RadioButtonList1"] = option });
         Assert.EndsWith("/showvote.aspx", voted.Url.AbsolutePath);
         Assert.Equal(before + 1, Count(voted));
+        Assert.Equal(total + 1, Total(voted));
         Assert.Equal(before + 1, Count(await browser.Click(await browser.Get("Default.aspx"), "Button3")));
     }
 
@@ -166,6 +173,7 @@ public class PublicSiteTests
 
         page = await browser.PostBack(page, "Linkbutton3");
         Assert.Equal(new[] { t.Titles[0] }, GridTitles(page));
+        Assert.Equal(2, page.Doc.QuerySelectorAll("select[name=DropDownList2] option").Length);
         Assert.Equal("第2页", page.Find("#lblCurrentIndex")?.TextContent);
 
         page = await browser.Click(page, "Button3", new Dictionary<string, string> { ["DropDownList2"] = "第1页" });

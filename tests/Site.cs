@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using AngleSharp.Dom;
 using AngleSharp.Html.Parser;
 using Xunit;
@@ -127,6 +128,22 @@ public sealed class Browser
         }
         else content = new FormUrlEncodedContent(values.Select(v => new KeyValuePair<string, string>(v.Name, v.Value)));
         return await Read(await client.PostAsync(action, content));
+    }
+
+    /// <summary>Every page of DataGrid1 (numeric pager), each reached by posting back its number's link.</summary>
+    public async Task<List<WebPage>> GridPages(string url)
+    {
+        var pages = new List<WebPage> { await Get(url) };
+        while (pages[^1].Doc.QuerySelectorAll("#DataGrid1 tr:last-child a").FirstOrDefault(a => a.TextContent.Trim() == (pages.Count + 1).ToString()) is { } link)
+            pages.Add(await PostBack(pages[^1], Regex.Match(link.GetAttribute("href")!, @"__doPostBack\('([^']+)'").Groups[1].Value));
+        return pages;
+    }
+
+    /// <summary>Asserts that a grid's second page shows rows that its first page does not.</summary>
+    public static void SecondPageDiffers(List<WebPage> pages)
+    {
+        Assert.True(pages.Count >= 2);
+        Assert.DoesNotContain(pages[1].Doc.QuerySelectorAll("#DataGrid1 tr")[1].TextContent, pages[0].Find("#DataGrid1")!.TextContent);
     }
 
     static List<(string Name, string Value)> FormValues(WebPage page)

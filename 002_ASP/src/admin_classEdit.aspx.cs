@@ -26,6 +26,8 @@ public partial class admin_admin_classEdit : System.Web.UI.Page
             {
                 Pwriter.Text = read1["Pwriter"].ToString().Trim();
                 ClassName.Text = read1["className"].ToString().Trim();
+                startime.Text = read1["startime"].ToString().Trim();
+                finishtime.Text = read1["finishtime"].ToString().Trim();
                 // The stored shows value must equal one of ddlState's item values, or setting
                 // SelectedValue throws.
                 ddlState.SelectedValue = read1["shows"].ToString().Trim();

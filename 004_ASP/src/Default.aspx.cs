@@ -14,11 +14,11 @@ public partial class _Default : System.Web.UI.Page
 	protected void Page_Load(object sender, EventArgs e)
 	{
 		str = "400.swf";
+		getNews();
+		getlist();
 		if (!this.Page.IsPostBack)
 		{
 			getClass();
-			getNews();
-			getlist();
 
 			SqlConnection cnn_o = new SqlConnection(ConfigurationManager.AppSettings["dsn"]);
 			cnn_o.Open();

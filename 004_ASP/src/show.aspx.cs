@@ -55,6 +55,7 @@ public class show : System.Web.UI.Page, IRequiresSessionState {
 			}
 		//显示文章
 			getArticle();
+		if(!Page.IsPostBack)
 		for(int i=1;i<=MyDataGrid.PageCount;i++) {
 			DropDownList2.Items.Add("第"+i+"页");
 		}

@@ -14,8 +14,8 @@
                     <asp:ListItem Value="0">在前台显示</asp:ListItem>
                     <asp:ListItem Value="1">在后台显示</asp:ListItem>
                 </asp:DropDownList></td></tr>
-            <tr><td align="right">开始时间：</td><td><input type="text" name="startime" /></td></tr>
-            <tr><td align="right">结束时间：</td><td><input type="text" name="finishtime" /></td></tr>
+            <tr><td align="right">开始时间：</td><td><asp:TextBox ID="startime" runat="server" /></td></tr>
+            <tr><td align="right">结束时间：</td><td><asp:TextBox ID="finishtime" runat="server" /></td></tr>
             <tr><td colspan="2" align="center">
                 <asp:Button ID="Submit" runat="server" Text="修 改" OnClick="Submit_Click" />
                 <asp:Button ID="delect" runat="server" Text="删 除" OnClick="delect_Click" />

@@ -49,7 +49,7 @@ DataTextField="className" HeaderText="课题名称（点击进行修改）" ></a
 							<DIV align="right">
                                 <asp:Label ID="lblCurrentIndex" runat="server" ForeColor="HotTrack" Font-Bold="True"></asp:Label>
                                 <asp:Label ID="lblPageCount" runat="server" ForeColor="HotTrack" Font-Bold="True"></asp:Label>
-                                                <asp:Button ID="Button3" runat="server" Text="Go" />
+                                                <asp:Button ID="Button3" runat="server" Text="Go" OnClick="Button3_Click" />
                                                 <asp:DropDownList ID="DropDownList2" runat="server" Width="41px">
                                                 </asp:DropDownList></DIV>
                                     </td>

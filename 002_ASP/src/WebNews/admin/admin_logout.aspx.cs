@@ -20,6 +20,11 @@ namespace WebNews.admin
 				Session["pwd"]="";
 				Session["classname"]="";					
 				Session["username"]="";
+				Session["addnews"]=0;
+				Session["addnchk"]=0;
+				Session["chgnews"]=0;
+				Session["chknews"]=0;
+				Session["remark"]=0;
 				Response.Redirect("admin_login.aspx");
 			}
 

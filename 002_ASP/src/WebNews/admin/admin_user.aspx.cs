@@ -49,7 +49,8 @@ namespace WebNews.admin
 			{
 				//修改表单在点击"编辑"后才显示
 				Panel1.Visible = false;
-				if(IsAdminSession())
+				string userclass = (string)Session["userclass"];
+				if(userclass != null && userclass.Trim() == "系统管理员")
 				{
 					getUser();
 				}
@@ -58,12 +59,6 @@ namespace WebNews.admin
 					myLabel.Text = "你无权管理管理员";
 				}
 			}
-		}
-
-		private bool IsAdminSession()
-		{
-			string userclass = (string)Session["userclass"];
-			return userclass != null && userclass.Trim() == "系统管理员";
 		}
 
 		private void getUser()
@@ -79,12 +74,6 @@ namespace WebNews.admin
 			catch(SqlException SqlE)
 			{
 				myLabel.Text = "数据库操作错误：" + SqlE.Message;
-			}
-			//删除最后一页的管理员后回到仍存在的一页
-			int count = DataSet1.Tables.Count > 0 ? DataSet1.Tables[0].Rows.Count : 0;
-			if(MyDataGrid.CurrentPageIndex > 0 && MyDataGrid.CurrentPageIndex * MyDataGrid.PageSize >= count)
-			{
-				MyDataGrid.CurrentPageIndex = Math.Max(0, (count - 1) / MyDataGrid.PageSize);
 			}
 			MyDataGrid.DataSource = DataSet1;
 			MyDataGrid.DataBind();
@@ -112,8 +101,7 @@ namespace WebNews.admin
 					MyDataGrid.CurrentPageIndex = 0;
 					break;
 			}
-			if(IsAdminSession())
-				getUser();
+			getUser();
 		}
 
 		#region Web 窗体设计器生成的代码
@@ -140,8 +128,6 @@ namespace WebNews.admin
 		//编辑：把所选管理员的资料填入修改表单
 		private void MyDataGrid_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if(!IsAdminSession())
-				return;
 			object id = MyDataGrid.DataKeys[MyDataGrid.SelectedIndex];
 			SqlConnection1 = new SqlConnection(ConfigurationSettings.AppSettings["dsn"]);
 			SqlCommand1 = new SqlCommand("select username, userclass, remark from db_admin where id = @id", SqlConnection1);
@@ -176,7 +162,7 @@ namespace WebNews.admin
 		//修改所编辑的管理员
 		protected void Submit_Click(object sender, System.EventArgs e)
 		{
-			if(Page.IsValid && IsAdminSession() && ViewState["id"] != null)
+			if(Page.IsValid && ViewState["id"] != null)
 			{
 				SqlConnection1 = new SqlConnection(ConfigurationSettings.AppSettings["dsn"]);
 				SqlCommand1 = new SqlCommand("update db_admin set username = @username, password = @password, userclass = @userclass, remark = @remark where id = @id", SqlConnection1);
@@ -210,8 +196,6 @@ namespace WebNews.admin
 		//删除管理员
 		private void MyDataGrid_DeleteCommand(object source, DataGridCommandEventArgs e)
 		{
-			if(!IsAdminSession())
-				return;
 			SqlConnection1 = new SqlConnection(ConfigurationSettings.AppSettings["dsn"]);
 			SqlCommand1 = new SqlCommand("delete from db_admin where id = @id", SqlConnection1);
 			SqlCommand1.Parameters.Add("@id", SqlDbType.Int);
@@ -229,6 +213,7 @@ namespace WebNews.admin
 				myLabel.Text = "数据库操作错误：" + SqlE.Message;
 			}
 			SqlConnection1.Close();
+			MyDataGrid.CurrentPageIndex = 0;
 			getUser();
 		}
 	}

@@ -112,5 +112,11 @@ namespace WebNews.admin
             MyDataGrid.CurrentPageIndex = e.NewPageIndex;
             getClass();
         }
+
+        protected void Button3_Click(object sender, System.EventArgs e)
+        {
+            MyDataGrid.CurrentPageIndex = DropDownList2.SelectedIndex;
+            getClass();
+        }
 	}
 }

@@ -60,6 +60,19 @@ namespace person.admin
                 BindGrid();
             }
         }
+
+        override protected void OnInit(EventArgs e)
+        {
+            this.DataGrid1.PageIndexChanged += new System.Web.UI.WebControls.DataGridPageChangedEventHandler(this.DataGrid1_PageIndexChanged);
+            base.OnInit(e);
+        }
+
+        private void DataGrid1_PageIndexChanged(object source, System.Web.UI.WebControls.DataGridPageChangedEventArgs e)
+        {
+            DataGrid1.CurrentPageIndex = e.NewPageIndex;
+            BindGrid();
+        }
+
         private bool CheckPut()
         {
             return true;

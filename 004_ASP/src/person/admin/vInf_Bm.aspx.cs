@@ -29,6 +29,18 @@ namespace person.admin
             }
         }
 
+        override protected void OnInit(EventArgs e)
+        {
+            this.DataGrid1.PageIndexChanged += new System.Web.UI.WebControls.DataGridPageChangedEventHandler(this.DataGrid1_PageIndexChanged);
+            base.OnInit(e);
+        }
+
+        private void DataGrid1_PageIndexChanged(object source, System.Web.UI.WebControls.DataGridPageChangedEventArgs e)
+        {
+            DataGrid1.CurrentPageIndex = e.NewPageIndex;
+            this.BindGrid();
+        }
+
         private void BindGrid()
         {
             string selectCommandText = "select * from " + this.tblName + " where ac='推荐' order by ac desc";

@@ -77,12 +77,6 @@ namespace WebNews.admin
 			{
 				myLabel.Text = "数据库操作错误：" + SqlE.Message;
 			}
-			//删除或通过最后一页的文章后回到仍存在的一页
-			int count = DataSet1.Tables.Count > 0 ? DataSet1.Tables[0].Rows.Count : 0;
-			if(MyDataGrid.CurrentPageIndex > 0 && MyDataGrid.CurrentPageIndex * MyDataGrid.PageSize >= count)
-			{
-				MyDataGrid.CurrentPageIndex = Math.Max(0, (count - 1) / MyDataGrid.PageSize);
-			}
 			MyDataGrid.DataSource = DataSet1;
 			MyDataGrid.DataBind();
 			lblCurrentIndex.Text = "第" + (MyDataGrid.CurrentPageIndex + 1) + "页";
@@ -109,8 +103,7 @@ namespace WebNews.admin
 					MyDataGrid.CurrentPageIndex = 0;
 					break;
 			}
-			if(CanCheck())
-				getArticle();
+			getArticle();
 		}
 
 		#region Web 窗体设计器生成的代码
@@ -137,7 +130,7 @@ namespace WebNews.admin
 		//通过审核：置checkup=1，并像直接发布一样统计管理员和分类的文章数
 		private void MyDataGrid_ItemCommand(object source, DataGridCommandEventArgs e)
 		{
-			if(e.CommandName != "pass" || !CanCheck())
+			if(e.CommandName != "pass")
 				return;
 			SqlConnection1 = new SqlConnection(ConfigurationSettings.AppSettings["dsn"]);
 			SqlCommand1 = new SqlCommand("update db_Article set checkup = 1 where articleid = @articleid", SqlConnection1);
@@ -172,14 +165,13 @@ namespace WebNews.admin
 				myLabel.Text = "数据库操作错误：" + SqlE.Message;
 			}
 			SqlConnection1.Close();
+			MyDataGrid.CurrentPageIndex = 0;
 			getArticle();
 		}
 
 		//删除待审核文章（未通过的文章没有计入统计数）
 		private void MyDataGrid_DeleteCommand(object source, DataGridCommandEventArgs e)
 		{
-			if(!CanCheck())
-				return;
 			SqlConnection1 = new SqlConnection(ConfigurationSettings.AppSettings["dsn"]);
 			SqlCommand1 = new SqlCommand("sp_delArticle", SqlConnection1);
 			SqlCommand1.CommandType = CommandType.StoredProcedure;
@@ -198,13 +190,14 @@ namespace WebNews.admin
 				myLabel.Text = "数据库操作错误：" + SqlE.Message;
 			}
 			SqlConnection1.Close();
+			MyDataGrid.CurrentPageIndex = 0;
 			getArticle();
 		}
 
 		//文章搜索
 		protected void LinkButton1_Click(object sender, System.EventArgs e)
 		{
-			if(Page.IsValid && CanCheck())
+			if(Page.IsValid)
 			{
 				MyDataGrid.CurrentPageIndex = 0;
 				getArticle();
