@@ -4,13 +4,12 @@
 // (Microsoft.Data.Sqlite) after rewriting the T-SQL that the site and db/schema.sql use (Sql.cs).
 // It is no general T-SQL engine: every result comes from SQLite.
 //
-// Usage: dotnet run --project stubs/SqlServer -- <database file> [port] [--schema <file>] [-v]
+// Usage: dotnet run --project stubs/SqlServer -- <database file> [port]
 //   (or, once built: dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll <same arguments>)
 //   port: 1433 by default; it listens on 127.0.0.1 only.
-//   A database file that does not exist yet is first made from the schema (T-SQL, GO-separated):
-//   --schema <file>, else db/schema.sql looked up from the current folder upward, then from this
-//   program's folder upward. If the schema fails, the new file is removed and the program exits 1.
-//   -v: log every statement to stderr (failing statements are always logged).
+//   A database file that does not exist yet is first made from db/schema.sql (T-SQL, GO-separated),
+//   looked up from the current folder upward, then from this program's folder upward. If the schema
+//   fails, the new file is removed and the program exits 1. Failing statements are logged to stderr.
 //   It prints "listening on 127.0.0.1:<port>" on stdout once it accepts connections.
 using System.Net;
 using System.Net.Sockets;
@@ -21,17 +20,10 @@ static class Program
     static int Main(string[] args)
     {
         Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
-        string file = null, schema = null; int port = 1433;
-        for (int i = 0; i < args.Length; i++)
-        {
-            if (args[i] == "--schema" && i + 1 < args.Length) schema = args[++i];
-            else if (args[i] == "-v") Db.Verbose = true;
-            else if (file == null) file = args[i];
-            else port = int.Parse(args[i]);
-        }
-        if (file == null) { Console.Error.WriteLine("usage: SqlServer <database file> [port] [--schema <file>] [-v]"); return 2; }
+        if (args.Length == 0) { Console.Error.WriteLine("usage: SqlServer <database file> [port]"); return 2; }
+        string file = args[0]; int port = args.Length > 1 ? int.Parse(args[1]) : 1433;
         Db db;
-        try { db = new Db(file, schema ?? FindSchema()); }
+        try { db = new Db(file, FindSchema()); }
         catch (Exception e) { Console.Error.WriteLine("SqlServer: " + e.Message); return 1; }
         var listener = new TcpListener(IPAddress.Loopback, port);
         try { listener.Start(); }
@@ -184,7 +176,7 @@ class Session
 
     void Rpc(byte[] msg)
     {
-        var r = new Rd(msg); string name = null; var args = new List<(string Name, object Value)>();
+        var r = new Rd(msg); string name; var args = new List<(string Name, object Value)>();
         try
         {
             r.SkipHeaders();
@@ -193,78 +185,53 @@ class Session
             r.U16(); // option flags (recompile, no metadata)
             while (!r.End && r.B() is var len && len != 0xFF && len != 0x80)
             {
-                string pn = r.Str(len); r.B(); // status flags: output parameters are treated as input
+                string pn = r.Str(len); r.B(); // status flags
                 args.Add((pn, Value(r)));
             }
         }
         catch (Exception e) { var err = e.Message; Respond(true, _ => throw new NotSupportedException("bad RPC request: " + err)); return; }
-        string proc = name.Split('.')[^1].Trim('[', ']', '"');
-        if (proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
+        if (name == "sp_executesql")
         {
             var ps = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
             foreach (var a in args.Skip(2)) ps[a.Name] = a.Value;
             Respond(true, res => db.Batch(Convert.ToString(args.Count > 0 ? args[0].Value : ""), ps, res));
         }
-        else Respond(true, res => db.Proc(proc, args, res));
+        else Respond(true, res => db.Proc(name, args, res));
     }
 
-    /// <summary>Reads one RPC parameter's TYPE_INFO and value into long, double, decimal, DateTime, string, byte[] or null.</summary>
+    /// <summary>Reads one RPC parameter's TYPE_INFO and value into long, DateTime, string or null.</summary>
     static object Value(Rd r)
     {
         int t = r.B(), n;
         switch (t)
         {
-            case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24: // INTN BITN FLTN MONEYN DATETIMN GUID
+            case 0x26: case 0x6F: // INTN DATETIMN
                 r.B();
                 if ((n = r.B()) == 0) return null;
                 var b = r.Bytes(n);
                 return (t, n) switch
                 {
-                    (0x26, 1) => (long)b[0], (0x26, 2) => (long)BitConverter.ToInt16(b), (0x26, 4) => (long)BitConverter.ToInt32(b), (0x26, _) => BitConverter.ToInt64(b),
-                    (0x68, _) => b[0] != 0 ? 1L : 0L,
-                    (0x6D, 4) => (double)BitConverter.ToSingle(b), (0x6D, _) => BitConverter.ToDouble(b),
-                    (0x6E, 4) => BitConverter.ToInt32(b) / 10000m, (0x6E, _) => ((long)BitConverter.ToInt32(b) << 32 | BitConverter.ToUInt32(b, 4)) / 10000m,
-                    (0x6F, 4) => Epoch.AddDays(BitConverter.ToUInt16(b)).AddMinutes(BitConverter.ToUInt16(b, 2)),
-                    (0x6F, _) => Epoch.AddDays(BitConverter.ToInt32(b)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(b, 4) * 10 / 3.0)),
-                    _ => new Guid(b).ToString(),
+                    (0x26, 4) => (long)BitConverter.ToInt32(b), (0x26, _) => BitConverter.ToInt64(b),
+                    _ => Epoch.AddDays(BitConverter.ToInt32(b)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(b, 4) * 10 / 3.0)),
                 };
-            case 0x28: // DATEN
-                return (n = r.B()) == 0 ? null : Days(r.Bytes(3), 0);
-            case 0x29: case 0x2A: case 0x2B: // TIMEN DATETIME2N DATETIMEOFFSETN (offset ignored)
-                int scale = r.B();
-                if ((n = r.B()) == 0) return null;
-                var v = r.Bytes(n); int tl = t == 0x29 ? n : t == 0x2A ? n - 3 : n - 5;
-                long units = 0; for (int i = tl - 1; i >= 0; i--) units = units << 8 | v[i];
-                var time = TimeSpan.FromTicks(units * (long)Math.Pow(10, 7 - scale));
-                return t == 0x29 ? DateTime.MinValue + time : Days(v, tl) + time;
-            case 0x6A: case 0x6C: // DECIMALN NUMERICN
-                r.B(); r.B(); int sc = r.B();
-                if ((n = r.B()) == 0) return null;
-                var d = r.Bytes(n); decimal m = 0;
-                for (int i = n - 1; i >= 1; i--) m = m * 256 + d[i];
-                for (int i = 0; i < sc; i++) m /= 10;
-                return d[0] == 1 ? m : -m;
-            case 0xA7: case 0xAF: case 0xE7: case 0xEF: case 0xA5: case 0xAD: // (N)(VAR)CHAR, (VAR)BINARY, incl. (max) in PLP form
+            case 0xA7: case 0xAF: case 0xE7: case 0xEF: // (N)(VAR)CHAR, incl. (max) in PLP form
                 int max = r.U16();
-                if (t is not (0xA5 or 0xAD)) r.Bytes(5);
+                r.Bytes(5);
                 return Text(t, max == 0xFFFF ? r.Plp() : (n = r.U16()) == 0xFFFF ? null : r.Bytes(n));
-            case 0x23: case 0x63: case 0x22: // TEXT NTEXT IMAGE
+            case 0x63: // NTEXT
                 r.I32();
-                if (t != 0x22) r.Bytes(5);
+                r.Bytes(5);
                 return Text(t, (n = r.I32()) == -1 ? null : r.Bytes(n));
             default: throw new NotSupportedException($"parameter type 0x{t:X2}");
         }
     }
 
-    static DateTime Days(byte[] b, int at) => DateTime.MinValue.AddDays(b[at] | b[at + 1] << 8 | b[at + 2] << 16);
-
     static object Text(int t, byte[] b) => b == null ? null : t switch
     {
-        0xA7 or 0x23 => Encoding.GetEncoding(936).GetString(b),
+        0xA7 => Encoding.GetEncoding(936).GetString(b),
         0xAF => Encoding.GetEncoding(936).GetString(b).TrimEnd(' '), // CHAR and NCHAR lose their trailing blanks
-        0xE7 or 0x63 => Encoding.Unicode.GetString(b),
         0xEF => Encoding.Unicode.GetString(b).TrimEnd(' '),
-        _ => b,
+        _ => Encoding.Unicode.GetString(b),
     };
 
     /// <summary>Runs the work under the database lock and answers with its results, or with an ERROR token.</summary>
@@ -286,7 +253,7 @@ class Session
         Send(t);
     }
 
-    /// <summary>COLMETADATA and ROW tokens: i int, l bigint, f float, d datetime, s nvarchar(4000), S nvarchar(max).</summary>
+    /// <summary>COLMETADATA and ROW tokens: i int, d datetime, s nvarchar(4000), S nvarchar(max).</summary>
     void Rows(Tok t, Res r)
     {
         t.B(0x81); t.U16(r.Names.Length);
@@ -296,8 +263,6 @@ class Session
             switch (r.Types[i])
             {
                 case 'i': t.B(0x26); t.B(4); break;
-                case 'l': t.B(0x26); t.B(8); break;
-                case 'f': t.B(0x6D); t.B(8); break;
                 case 'd': t.B(0x6F); t.B(8); break;
                 default: t.B(0xE7); t.U16(r.Types[i] == 'S' ? 0xFFFF : 8000); t.Raw(Collation); break;
             }
@@ -312,8 +277,6 @@ class Session
                 switch (r.Types[i])
                 {
                     case 'i': if (v == null) t.B(0); else { t.B(4); t.I32((int)(long)v); } break;
-                    case 'l': if (v == null) t.B(0); else { t.B(8); t.I64((long)v); } break;
-                    case 'f': if (v == null) t.B(0); else { t.B(8); t.Raw(BitConverter.GetBytes((double)v)); } break;
                     case 'd':
                         if (v == null) { t.B(0); break; }
                         var dt = (DateTime)v; int days = (dt.Date - Epoch).Days; long ticks = (long)Math.Round(dt.TimeOfDay.TotalMilliseconds * 0.3);

@@ -15,7 +15,6 @@ class Res
 
 class Db
 {
-    public static bool Verbose;
     const RegexOptions I = RegexOptions.IgnoreCase | RegexOptions.Singleline;
     static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
     readonly SqliteConnection c;
@@ -24,12 +23,11 @@ class Db
     {
         bool fresh = !File.Exists(file);
         if (fresh && (schema == null || !File.Exists(schema)))
-            throw new Exception($"{file} does not exist and no schema file was found to create it (use --schema <file>)");
+            throw new Exception($"{file} does not exist and no schema file was found to create it");
         c = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = file, Pooling = false }.ToString());
         c.Open();
         c.CreateFunction("len", (object s) => Null(s) ? null : (object)(long)Convert.ToString(s, Inv).TrimEnd(' ').Length);
-        c.CreateFunction("charindex", (object a, object b) => CharIndex(a, b, 1));
-        c.CreateFunction("charindex", (object a, object b, object start) => CharIndex(a, b, Null(start) ? 1 : Convert.ToInt32(start)));
+        c.CreateFunction("charindex", (object a, object b) => CharIndex(a, b));
         Run("CREATE TABLE IF NOT EXISTS __procs(name TEXT PRIMARY KEY COLLATE NOCASE, src TEXT)");
         if (!fresh) return;
         try
@@ -48,8 +46,8 @@ class Db
 
     static bool Null(object v) => v is null or DBNull;
 
-    static object CharIndex(object a, object b, int start) => Null(a) || Null(b) ? null
-        : (object)(long)(Convert.ToString(b, Inv).IndexOf(Convert.ToString(a, Inv), Math.Clamp(start - 1, 0, Convert.ToString(b, Inv).Length), StringComparison.OrdinalIgnoreCase) + 1);
+    static object CharIndex(object a, object b) => Null(a) || Null(b) ? null
+        : (object)(long)(Convert.ToString(b, Inv).IndexOf(Convert.ToString(a, Inv), StringComparison.OrdinalIgnoreCase) + 1);
 
     object Run(string sql, params (string, object)[] ps)
     {
@@ -64,74 +62,46 @@ class Db
     public void Batch(string sql, IDictionary<string, object> ps, List<Res> res)
     {
         var (s, lits) = Protect(sql);
-        var m = Regex.Match(s, @"^\s*(?:create|alter)\s+proc(?:edure)?\s+([^\s(]+)", I);
-        if (m.Success) { Run("INSERT OR REPLACE INTO __procs VALUES(@n, @s)", ("@n", ProcName(m.Groups[1].Value)), ("@s", sql)); return; }
-        m = Regex.Match(s, @"^\s*drop\s+proc(?:edure)?\s+(?:if\s+exists\s+)?([^\s;]+)", I);
-        if (m.Success) { Run("DELETE FROM __procs WHERE name = @n", ("@n", ProcName(m.Groups[1].Value))); return; }
+        var m = Regex.Match(s, @"^\s*create\s+procedure\s+(\S+)", I);
+        if (m.Success) { Run("INSERT OR REPLACE INTO __procs VALUES(@n, @s)", ("@n", m.Groups[1].Value), ("@s", sql)); return; }
         foreach (var st in Split(s)) Statement(st, lits, ps, res);
     }
 
-    static string ProcName(string n) => n.Replace("\"", "").Split('.')[^1];
-
-    /// <summary>Runs a stored procedure saved from the schema: binds its parameters by name (or position), fills defaults.</summary>
+    /// <summary>Runs a stored procedure saved from the schema, binding its parameters by name.</summary>
     public void Proc(string name, List<(string Name, object Value)> args, List<Res> res)
     {
         var src = Run("SELECT src FROM __procs WHERE name = @n", ("@n", name)) as string
             ?? throw new Exception($"Could not find stored procedure '{name}'.");
         var (s, lits) = Protect(src);
-        string rest = Regex.Match(s, @"^\s*(?:create|alter)\s+proc(?:edure)?\s+[^\s(]+(.*)$", I).Groups[1].Value, head = "", body = "";
-        foreach (Match a in Regex.Matches(rest, @"\bas\b", I))
-            if (Depth(rest[..a.Index]) == 0) { head = rest[..a.Index].Trim(); body = rest[(a.Index + 2)..]; break; }
-        if (head.StartsWith('(') && head.EndsWith(')')) head = head[1..^1];
-        var be = Regex.Match(body, @"^\s*begin\b(.*)\bend\s*;?\s*$", I);
-        if (be.Success) body = be.Groups[1].Value;
+        var hb = Regex.Match(s, @"^\s*create\s+procedure\s+\S+(.*?)\bas\b(.*)$", I);
         var vals = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-        var decl = SplitTop(head, ',').Where(p => p.Trim().Length > 0).ToList();
-        for (int i = 0; i < decl.Count; i++)
+        foreach (var d in hb.Groups[1].Value.Split(',').Where(p => p.Trim().Length > 0))
         {
-            var pm = Regex.Match(decl[i], @"^\s*(@\w+)\s+(.*?)(?:\s*=\s*(.*?))?(?:\s+(?:out|output|readonly))?\s*$", I);
+            var pm = Regex.Match(d, @"^\s*(@\w+)\s+(.*?)\s*$");
             string pn = pm.Groups[1].Value, type = pm.Groups[2].Value.ToLowerInvariant();
             int k = args.FindIndex(x => string.Equals(x.Name, pn, StringComparison.OrdinalIgnoreCase));
-            object v;
-            if (k >= 0) v = args[k].Value;
-            else if (i < args.Count && string.IsNullOrEmpty(args[i].Name)) v = args[i].Value;
-            else if (pm.Groups[3].Success) v = Run("SELECT " + Restore(Rewrite(pm.Groups[3].Value), lits));
-            else throw new Exception($"Procedure or function '{name}' expects parameter '{pn}', which was not supplied.");
-            vals[pn] = Coerce(v, type);
+            if (k < 0) throw new Exception($"Procedure or function '{name}' expects parameter '{pn}', which was not supplied.");
+            vals[pn] = Coerce(args[k].Value, type);
         }
-        foreach (var st in Split(body)) Statement(st, lits, vals, res);
+        foreach (var st in Split(hb.Groups[2].Value)) Statement(st, lits, vals, res);
     }
 
     /// <summary>Converts a procedure argument to its declared parameter type, as SQL Server would.</summary>
-    static object Coerce(object v, string type)
-    {
-        if (v is string s)
-        {
-            if (Regex.IsMatch(type, @"int|^bit")) return long.TryParse(s.Trim(), out var l) ? l : bool.TryParse(s.Trim(), out var b) ? (b ? 1L : 0L) : s;
-            if (Regex.IsMatch(type, "float|real|money|decimal|numeric")) return double.TryParse(s.Trim(), NumberStyles.Float, Inv, out var d) ? d : s;
-            if (Regex.IsMatch(type, "date|time")) return DateTime.TryParse(s, Inv, DateTimeStyles.AllowWhiteSpaces, out var t) ? t : s;
-            if (Regex.IsMatch(type, @"^n?char")) return s.TrimEnd(' ');
-            return s;
-        }
-        if (v != null && Regex.IsMatch(type, "char|text")) return Convert.ToString(Bind(v), Inv);
-        return v;
-    }
+    static object Coerce(object v, string type) => v is string s && type.Contains("int") && long.TryParse(s.Trim(), out var l) ? l : v;
 
     static object Bind(object v) => v switch
     {
         null => DBNull.Value,
         DateTime d => d.ToString(d.Millisecond == 0 ? "yyyy-MM-dd HH:mm:ss" : "yyyy-MM-dd HH:mm:ss.fff", Inv),
-        decimal m => (double)m,
         _ => v,
     };
 
     void Statement(string st, List<string> lits, IDictionary<string, object> ps, List<Res> res)
     {
         string s = st.Trim();
-        if (s.Length == 0 || Regex.IsMatch(s, @"^(set|use|print|grant|deny|begin|end|commit|rollback|checkpoint)\b", I)) return;
+        if (s.Length == 0 || Regex.IsMatch(s, @"^set\b", I)) return;
         s = Rewrite(s);
         string sql = Restore(s, lits);
-        if (Verbose) Console.Error.WriteLine("SqlServer: " + sql);
         try
         {
             using var cmd = c.CreateCommand();
@@ -177,23 +147,19 @@ class Db
         if (t is "" or "blob" or "integer" or "real" or "text")
         {
             var v = rows.Select(r => r[i]).FirstOrDefault(v => v != null);
-            t = v is long ? "int" : v is double ? "float" : "text";
+            t = v is long ? "int" : "text";
         }
-        char k = Regex.IsMatch(t, @"int|^bit") ? (t == "bigint" ? 'l' : 'i')
-            : Regex.IsMatch(t, "float|real|doub|money|dec|num") ? 'f'
-            : Regex.IsMatch(t, "date|time") && !t.Contains("char") ? 'd' : 's';
+        char k = t.Contains("int") ? 'i' : t.Contains("date") ? 'd' : 's';
         foreach (var r in rows)
         {
             var v = r[i];
             if (v == null) continue;
             r[i] = v = k switch
             {
-                'i' or 'l' => v is long ? v : v is double d ? (long)d : long.TryParse(Convert.ToString(v, Inv), out var l) ? l : null,
-                'f' => v is string s ? (double.TryParse(s, NumberStyles.Float, Inv, out var f) ? f : null) : Convert.ToDouble(v, Inv),
-                'd' => v is string s2 && DateTime.TryParse(s2, Inv, DateTimeStyles.AllowWhiteSpaces, out var dt) ? dt : null,
-                _ => v is byte[] b ? Encoding.UTF8.GetString(b) : v is double d2 ? d2.ToString("R", Inv) : Convert.ToString(v, Inv),
+                'i' => v is long ? v : v is double d ? (long)d : long.TryParse(Convert.ToString(v, Inv), out var l) ? l : null,
+                'd' => v is string s && DateTime.TryParse(s, Inv, DateTimeStyles.AllowWhiteSpaces, out var dt) ? dt : null,
+                _ => v is double d2 ? d2.ToString("R", Inv) : Convert.ToString(v, Inv),
             };
-            if (k == 'i' && v is long x && (x > int.MaxValue || x < int.MinValue)) k = 'l';
             if (k == 's' && v is string str && str.Length > 4000) k = 'S';
         }
         return k;
@@ -201,7 +167,7 @@ class Db
 
     // ---- T-SQL text handling. String literals are replaced by \x01n\x02 placeholders while rewriting. ----
 
-    /// <summary>Drops comments, maps [name] to "name" and N'..' to '..', and takes string literals out.</summary>
+    /// <summary>Drops -- comments, maps [name] to "name" and N'..' to '..', and takes string literals out.</summary>
     static (string, List<string>) Protect(string sql)
     {
         var sb = new StringBuilder(); var lits = new List<string>();
@@ -209,7 +175,6 @@ class Db
         {
             char ch = sql[i];
             if (ch == '-' && i + 1 < sql.Length && sql[i + 1] == '-') { while (i < sql.Length && sql[i] != '\n') i++; sb.Append('\n'); }
-            else if (ch == '/' && i + 1 < sql.Length && sql[i + 1] == '*') { int e = sql.IndexOf("*/", i + 2); i = e < 0 ? sql.Length : e + 1; sb.Append(' '); }
             else if (ch == '[') { int e = sql.IndexOf(']', i); if (e < 0) e = sql.Length; sb.Append('"').Append(sql, i + 1, e - i - 1).Append('"'); i = e; }
             else if (ch == '\'')
             {
@@ -227,23 +192,9 @@ class Db
 
     static string Restore(string s, List<string> lits) => Regex.Replace(s, "\x01(\\d+)\x02", m => lits[int.Parse(m.Groups[1].Value)]);
 
-    static int Depth(string s) => s.Count(ch => ch == '(') - s.Count(ch => ch == ')');
-
-    static List<string> SplitTop(string s, char sep)
-    {
-        var list = new List<string>(); int depth = 0, start = 0;
-        for (int i = 0; i < s.Length; i++)
-        {
-            if (s[i] == '(') depth++; else if (s[i] == ')') depth--;
-            else if (s[i] == sep && depth == 0) { list.Add(s[start..i]); start = i + 1; }
-        }
-        list.Add(s[start..]);
-        return list;
-    }
-
     static readonly Regex NextWord = new(@"\G\s*([A-Za-z]+)\b");
 
-    /// <summary>Splits a batch into statements at ';' and at line breaks that start a new statement.</summary>
+    /// <summary>Splits a batch into statements at line breaks that start an INSERT or a SET.</summary>
     static List<string> Split(string s)
     {
         var list = new List<string>(); int depth = 0, start = 0;
@@ -252,55 +203,26 @@ class Db
             char ch = s[i];
             if (ch == '(') depth++;
             else if (ch == ')') depth--;
-            else if (depth == 0 && ch == ';') { list.Add(s[start..i]); start = i + 1; }
-            else if (depth == 0 && ch == '\n' && NextWord.Match(s, i + 1) is { Success: true } m && StartsStatement(s[start..i].Trim(), m.Groups[1].Value.ToUpperInvariant()))
+            else if (depth == 0 && ch == '\n' && s[start..i].Trim().Length > 0 && NextWord.Match(s, i + 1) is { Success: true } m && m.Groups[1].Value.ToUpperInvariant() is "INSERT" or "SET")
             { list.Add(s[start..i]); start = i + 1; }
         }
         list.Add(s[start..]);
         return list.Where(x => x.Trim().Length > 0).ToList();
     }
 
-    static bool StartsStatement(string cur, string w)
-    {
-        if (cur.Length == 0) return false;
-        string first = Regex.Match(cur, @"^\w+").Value.ToUpperInvariant(), last = Regex.Match(cur, @"(\w+|\S)$").Value.ToUpperInvariant();
-        bool Has(string k) => Regex.IsMatch(cur, $@"\b{k}\b", RegexOptions.IgnoreCase);
-        return w switch
-        {
-            "INSERT" or "UPDATE" or "DELETE" => !(first is "CREATE" or "ALTER" && last is "ON" or "OF" or "FOR" or "AFTER" or ","),
-            "SET" => !(first == "UPDATE" && !Has("SET")),
-            "SELECT" => last is not ("UNION" or "ALL" or "EXCEPT" or "INTERSECT" or "AS" or "," or "(") && !(first == "INSERT" && !Has("VALUES") && !Has("SELECT")),
-            "CREATE" or "DROP" or "ALTER" or "EXEC" or "EXECUTE" or "PRINT" or "USE" or "GRANT" or "TRUNCATE" or "DECLARE" or "BEGIN" or "END" or "COMMIT" or "ROLLBACK" or "IF" or "RETURN" => true,
-            _ => false,
-        };
-    }
-
     /// <summary>T-SQL to SQLite, for one statement (literals are placeholders).</summary>
     string Rewrite(string s)
     {
-        s = Regex.Replace(s, @"(\bdbo|""dbo"")\.", "", I);
         s = Regex.Replace(s, @"\bgetdate\s*\(\s*\)", "(datetime('now','localtime'))", I);
-        s = Regex.Replace(s, @"@@identity\b|\bscope_identity\s*\(\s*\)", "last_insert_rowid()", I);
-        s = Regex.Replace(s, "(\x01\\d+\x02)\\s*\\+", "$1 ||");             // '..' + x  ->  '..' || x
-        s = Regex.Replace(s, "\\+\\s*(\x01\\d+\x02)", "|| $1");             // x + '..'  ->  x || '..'
-        s = Regex.Replace(s, @"\(\s*max\s*\)", "", I);
-        s = Regex.Replace(s, @"\bisnull\s*\(", "ifnull(", I);
         s = Regex.Replace(s, @"^delete\s+(?!from\b)", "DELETE FROM ", I);
-        s = Regex.Replace(s, @"^insert\s+(?!into\b)", "INSERT INTO ", I);
-        s = Regex.Replace(s, @"^insert\s+into\s+(""[^""]+""|[^\s(""]+)\s*values\b", m => $"INSERT INTO {m.Groups[1].Value} ({Columns(m.Groups[1].Value.Trim('"'))}) VALUES", I);
-        var top = Regex.Match(s, @"^((?:create\s+view\s+\S+\s+as\s+)?select\s+(?:distinct\s+)?)top\s*\(?\s*(\d+)\s*\)?(\s+percent\b)?", I);
-        if (top.Success) s = top.Groups[1].Value + s[(top.Index + top.Length)..] + (top.Groups[3].Success ? "" : " LIMIT " + top.Groups[2].Value);
+        s = Regex.Replace(s, @"^insert\s+into\s+([^\s(]+)\s*values\b", m => $"INSERT INTO {m.Groups[1].Value} ({Columns(m.Groups[1].Value)}) VALUES", I);
+        var top = Regex.Match(s, @"^(select\s+)top\s+(\d+)\s*", I);
+        if (top.Success) s = top.Groups[1].Value + s[(top.Index + top.Length)..] + " LIMIT " + top.Groups[2].Value;
         if (Regex.IsMatch(s, @"^create\s+table\b", I))
         {
-            s = Regex.Replace(s, @"""((?:tiny|small|big)?int|bit|float|real|(?:small)?money|decimal|numeric|(?:small)?datetime2?|date|n?(?:var)?char|n?text|image|uniqueidentifier)""", "$1", I);
-            s = Regex.Replace(s, @"\b\w+(?:\s*\(\s*\d+(?:\s*,\s*\d+)?\s*\))?\s+(?:not\s+null\s+)?identity\b(?:\s*\(\s*-?\d+\s*,\s*-?\d+\s*\))?(?:\s+(?:not\s+null|null|primary\s+key(?:\s+(?:non)?clustered)?))*",
-                "INTEGER PRIMARY KEY AUTOINCREMENT", I);
-            if (s.Contains("AUTOINCREMENT"))
-                s = Regex.Replace(s, @",\s*(?:constraint\s+\S+\s+)?primary\s+key\s*(?:(?:non)?clustered\s*)?\([^)]*\)", "", I);
-            s = Regex.Replace(s, @"\b(?:non)?clustered\b|\bcollate\s+\w+", "", I);
-            s = Regex.Replace(s, @"\b(?:textimage_)?on\s+(?:""primary""|primary\b(?!\s+key))|\bwith\s+fillfactor\s*=\s*\d+", "", I);
+            s = Regex.Replace(s, @"\bint\s+identity\s*\(\s*\d+\s*,\s*\d+\s*\)", "INTEGER PRIMARY KEY AUTOINCREMENT", I);
             // character columns compare case-insensitively, as under Chinese_PRC_CI_AS
-            s = Regex.Replace(s, @"((?:^|[(,])\s*(?:""[^""]+""|[^\s,()""]+)\s+)(n?(?:var)?char|n?text)\b(\s*\(\s*\d+\s*\))?", "$1$2$3 COLLATE NOCASE", I);
+            s = Regex.Replace(s, @"((?:^|[(,])\s*[^\s,()]+\s+)(nvarchar|ntext)\b(\s*\(\s*\d+\s*\))?", "$1$2$3 COLLATE NOCASE", I);
         }
         return s;
     }
