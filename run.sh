@@ -29,6 +29,7 @@ error_log $run/nginx/error.log;
 events {}
 http {
   access_log off;
+  charset utf-8;
   client_body_temp_path $run/nginx/body;
   fastcgi_temp_path $run/nginx/fastcgi;
   proxy_temp_path $run/nginx/proxy;
