@@ -40,10 +40,6 @@ public class BackOffice2Tests
         Assert.Contains("设置权限成功", (await sys.Click(form, "Submit", new Dictionary<string, string> { [right] = "on" })).Html);
     }
 
-    /// <summary>The article count of the category on admin_class.aspx.</summary>
-    static async Task<string> Count(Browser sys, string classId) =>
-        (await FindRow(sys, await sys.Get("admin/admin_class.aspx"), "LinkButton1", td => td == classId)).Row.Children[5].TextContent.Trim();
-
     static Task<WebPage> PostArticle(Browser poster, WebPage form, string title, string fileName) =>
         poster.Click(form, "Submit", new Dictionary<string, string>
         { ["Title"] = title, ["FreeTextBox1"] = "content " + title, ["Author"] = "author", ["yuan"] = "source" },
@@ -86,7 +82,7 @@ public class BackOffice2Tests
         var id = Make.Name();
         foreach (var title in new[] { "P" + id, "D" + id }.Concat(Enumerable.Range(0, 9).Select(n => "F" + id + n)))
             Assert.Contains("添加信息成功", (await PostArticle(author, form, title, title + ".txt")).Html);
-        Assert.Equal("0", await Count(sys, classId));
+        Assert.Equal(0, await Make.ArticleCount(classId));
 
         var page = await sys.Get("admin/admin_check.aspx");
         var pages = int.Parse(Regex.Match(page.Find("#lblPageCount")!.TextContent, @"\d+").Value);
@@ -100,7 +96,7 @@ public class BackOffice2Tests
         page = await Command(sys, page, row, "通过");
         Assert.Contains("审核通过！", page.Html);
         Assert.Empty(Rows(page));
-        Assert.Equal("1", await Count(sys, classId));
+        Assert.Equal(1, await Make.ArticleCount(classId));
 
         page = await sys.PostBack(page, "LinkButton1", "", new Dictionary<string, string> { ["keyword"] = "content D" + id, ["search"] = "内容" });
         page = await Command(sys, page, Assert.Single(Rows(page)), "删除");
@@ -112,8 +108,7 @@ public class BackOffice2Tests
         Assert.Equal("1", adminRow.Children[5].TextContent.Trim());
 
         // The edit right opens the edit form at the next login; rights are the system administrator's to set.
-        var articleId = (await sys.Get("admin/admin_article.aspx?classId=" + classId)).Doc.QuerySelectorAll("a").First(a => a.TextContent == "P" + id).GetAttribute("href")!.Split('=')[1];
-        var edit = "admin/admin_articleEdit.aspx?articleid=" + articleId;
+        var edit = "admin/admin_articleEdit.aspx?articleid=" + await Make.ArticleId(sys, classId, "P" + id);
         Assert.Null((await author.Get(edit)).Find("input[name=Title]"));
         await Grant(sys, writer, "chgnews");
         Assert.NotNull((await (await LoggedIn(writer, "pw")).Get(edit)).Find("input[name=Title]"));

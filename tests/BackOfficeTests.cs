@@ -50,10 +50,6 @@ public class BackOfficeTests(SiteFixture site)
         { ["Title"] = title, ["FreeTextBox1"] = "content of " + title, ["Author"] = "writer", ["yuan"] = "source" },
         ("Upload", fileName, "file data"u8.ToArray()));
 
-    static async Task<string?> ArticleId(Browser b, string classId, string title) =>
-        (await b.Get($"admin/admin_article.aspx?classId={classId}")).Doc.QuerySelectorAll("a")
-        .FirstOrDefault(a => a.TextContent == title)?.GetAttribute("href")!.Split('=')[1];
-
     static bool Shown(WebPage page, string validator) =>
         page.Find("#" + validator) is { } span && span.TextContent.Trim() != "" && !(span.GetAttribute("style") ?? "").Replace(" ", "").Contains("display:none");
 
@@ -110,7 +106,7 @@ public class BackOfficeTests(SiteFixture site)
         var classId = await AddCategory(browser, "l" + Make.Name());
         var title = "t" + Make.Name();
         await AddArticle(browser, classId, title);
-        var edit = $"admin/admin_articleEdit.aspx?articleid={await ArticleId(browser, classId, title)}";
+        var edit = $"admin/admin_articleEdit.aspx?articleid={await Make.ArticleId(browser, classId, title)}";
         var page = await browser.Get("admin/admin_logout.aspx");
         Assert.EndsWith("admin/admin_login.aspx", page.Url.AbsolutePath);
         Assert.Null((await browser.Get("admin/admin_main.aspx")).Find("#Label1"));
@@ -228,7 +224,7 @@ public class BackOfficeTests(SiteFixture site)
         var deleted = page.Doc.QuerySelectorAll("#MyDataGrid tr")[1].Children[1].TextContent;
         var target = System.Text.RegularExpressions.Regex.Match(page.Html, @"__doPostBack\((?:'|&#39;)(MyDataGrid\$ctl02\$[^'&]+)").Groups[1].Value;
         Assert.Contains("删除成功！", (await browser.PostBack(page, target)).Html);
-        Assert.Null(await ArticleId(browser, classId, deleted));
+        Assert.Null(await Make.ArticleId(browser, classId, deleted));
         Assert.Equal("10", await Count(browser, classId));
         Assert.Equal(before - 1, await AdminCount(browser));
     }
@@ -243,7 +239,7 @@ public class BackOfficeTests(SiteFixture site)
         var file = "f" + Make.Name() + ".txt";
         Assert.Contains("添加信息成功", (await AddArticle(browser, classId, title, file)).Html);
 
-        Assert.NotNull(await ArticleId(browser, classId, title));
+        Assert.NotNull(await Make.ArticleId(browser, classId, title));
         Assert.Single(Directory.GetFiles(Path.Combine(site.RepoRoot, "web", "upfiles"), "*" + file));
         Assert.Equal("1", await Count(browser, classId));
         Assert.Equal(before + 1, await AdminCount(browser));
@@ -256,7 +252,7 @@ public class BackOfficeTests(SiteFixture site)
         var classId = await AddCategory(browser, "e" + Make.Name());
         var title = "t" + Make.Name();
         Assert.Contains("您选的类型错误", (await AddArticle(browser, classId, title, "run.exe")).Html);
-        Assert.Null(await ArticleId(browser, classId, title));
+        Assert.Null(await Make.ArticleId(browser, classId, title));
         Assert.Equal("0", await Count(browser, classId));
     }
 
@@ -267,7 +263,7 @@ public class BackOfficeTests(SiteFixture site)
         var classId = await AddCategory(browser, "m" + Make.Name());
         var title = "t" + Make.Name();
         await AddArticle(browser, classId, title);
-        var url = $"admin/admin_articleEdit.aspx?articleid={await ArticleId(browser, classId, title)}";
+        var url = $"admin/admin_articleEdit.aspx?articleid={await Make.ArticleId(browser, classId, title)}";
         var page = await browser.Get(url);
         Assert.Equal(title, page.Find("input[name=Title]")!.GetAttribute("value"));
         Assert.Equal("content of " + title, page.Find("textarea[name=FreeTextBox1]")!.TextContent);
@@ -281,7 +277,7 @@ public class BackOfficeTests(SiteFixture site)
         page = await browser.Click(await browser.Get(url), "xiugai", new Dictionary<string, string> { ["Title"] = title + "y" }, ("Upload", file, "new"u8.ToArray()));
         Assert.Contains("修改信息成功", page.Html);
         Assert.Single(Directory.GetFiles(Path.Combine(site.RepoRoot, "web", "upfiles"), "*" + file));
-        Assert.NotNull(await ArticleId(browser, classId, title + "y"));
+        Assert.NotNull(await Make.ArticleId(browser, classId, title + "y"));
     }
 
     [Fact]
@@ -291,10 +287,10 @@ public class BackOfficeTests(SiteFixture site)
         var classId = await AddCategory(browser, "r" + Make.Name());
         var title = "t" + Make.Name();
         await AddArticle(browser, classId, title);
-        var page = await browser.Get($"admin/admin_articleEdit.aspx?articleid={await ArticleId(browser, classId, title)}");
+        var page = await browser.Get($"admin/admin_articleEdit.aspx?articleid={await Make.ArticleId(browser, classId, title)}");
         page = await browser.Click(page, "xiugai", new Dictionary<string, string> { ["Title"] = title + "z" }, ("Upload", "x.bat", "echo"u8.ToArray()));
         Assert.Contains("您选的类型错误", page.Html);
-        Assert.NotNull(await ArticleId(browser, classId, title));
+        Assert.NotNull(await Make.ArticleId(browser, classId, title));
     }
 
     [Fact]
@@ -308,7 +304,7 @@ public class BackOfficeTests(SiteFixture site)
 
         var page = await browser.Click(await browser.Get("admin/admin_move.aspx"), "Submit", new Dictionary<string, string> { ["ClassID"] = from, ["ToClassID"] = to });
         Assert.Contains("转移成功", page.Html);
-        Assert.NotNull(await ArticleId(browser, to, title));
+        Assert.NotNull(await Make.ArticleId(browser, to, title));
         Assert.Equal("0", await Count(browser, from));
         Assert.Equal("1", await Count(browser, to));
     }

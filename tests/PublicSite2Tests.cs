@@ -130,21 +130,6 @@ public class PublicSite2Tests(SiteFixture site)
         return form;
     }
 
-    /// <summary>The article count of the category on admin/admin_class.aspx, paging with its next link.</summary>
-    static async Task<int> ArticleCount(string classId)
-    {
-        var sys = new Browser();
-        await sys.AdminLogin();
-        var page = await sys.Get("admin/admin_class.aspx");
-        for (var i = 0; i < 50; i++)
-        {
-            var row = page.Doc.QuerySelectorAll("#MyDataGrid tr").FirstOrDefault(r => r.Children[0].TextContent.Trim() == classId);
-            if (row != null) return int.Parse(row.Children[5].TextContent.Trim());
-            page = await sys.PostBack(page, "LinkButton1");
-        }
-        throw new InvalidOperationException($"category {classId} not listed");
-    }
-
     static Task<WebPage> Publish(Browser b, WebPage form, string title, string fileName) =>
         b.Click(form, "Submit", new Dictionary<string, string>
         { ["Title"] = title, ["FreeTextBox1"] = "content " + title, ["Author"] = "author", ["yuan"] = "source" },
@@ -158,14 +143,14 @@ public class PublicSite2Tests(SiteFixture site)
         var b = new Browser();
         await b.Register(Make.Name("t"), "pw", true);
         var form = await PublishForm(b, 14);
-        var count = await ArticleCount("14");
+        var count = await Make.ArticleCount("14");
         var title = Make.Name("a");
         var page = await Publish(b, form, title, title + ".txt");
         Assert.Contains("发布成功", page.Html);
 
         Assert.Contains(title, (await b.Get("show.aspx?classId=14")).Html);
         Assert.Equal("file " + title, File.ReadAllText(Assert.Single(Uploaded(title + ".txt"))));
-        Assert.Equal(count + 1, await ArticleCount("14"));
+        Assert.Equal(count + 1, await Make.ArticleCount("14"));
     }
 
     [Fact]
@@ -175,10 +160,10 @@ public class PublicSite2Tests(SiteFixture site)
         await b.Register(Make.Name("s"), "pw", false);
         var title = Make.Name("a");
         var form = await PublishForm(b, 13);
-        var count = await ArticleCount("13");
+        var count = await Make.ArticleCount("13");
         var page = await Publish(b, form, title, title + ".aspx");
         Assert.Contains("您选的类型错误", page.Find("#myLabel")!.TextContent);
-        Assert.Equal(count, await ArticleCount("13"));
+        Assert.Equal(count, await Make.ArticleCount("13"));
         Assert.DoesNotContain(title, (await b.Get("show.aspx?classId=13")).Html);
         Assert.Empty(Uploaded(title + ".aspx"));
 

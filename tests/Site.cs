@@ -194,6 +194,26 @@ public static class Make
         return page;
     }
 
+    /// <summary>The article count (as the system administrator) of the category on admin/admin_class.aspx, paging with its next link.</summary>
+    public static async Task<int> ArticleCount(string classId)
+    {
+        var sys = new Browser();
+        await sys.AdminLogin();
+        var page = await sys.Get("admin/admin_class.aspx");
+        for (var i = 0; i < 50; i++)
+        {
+            var row = page.Doc.QuerySelectorAll("#MyDataGrid tr").FirstOrDefault(r => r.Children[0].TextContent.Trim() == classId);
+            if (row != null) return int.Parse(row.Children[5].TextContent.Trim());
+            page = await sys.PostBack(page, "LinkButton1");
+        }
+        throw new InvalidOperationException($"category {classId} not listed");
+    }
+
+    /// <summary>The id of the category's article with the title, from its link on admin/admin_article.aspx.</summary>
+    public static async Task<string?> ArticleId(Browser b, string classId, string title) =>
+        (await b.Get($"admin/admin_article.aspx?classId={classId}")).Doc.QuerySelectorAll("a")
+        .FirstOrDefault(a => a.TextContent == title)?.GetAttribute("href")!.Split('=')[1];
+
     /// <summary>The value of the first option of a drop-down whose '-'-separated parts match.</summary>
     public static string? Option(WebPage page, string select, Func<string[], bool> match) =>
         page.Doc.QuerySelectorAll($"select[name={select}] option").Select(o => o.GetAttribute("value")!)
