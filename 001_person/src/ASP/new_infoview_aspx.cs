@@ -60,7 +60,7 @@ namespace ASP {
         private global::System.Web.UI.WebControls.HyperLinkColumn __BuildControl__control7() {
             global::System.Web.UI.WebControls.HyperLinkColumn @__ctrl = new global::System.Web.UI.WebControls.HyperLinkColumn();
             @__ctrl.DataNavigateUrlField = "id";
-            @__ctrl.DataNavigateUrlFormatString = "?id={0}";
+            @__ctrl.DataNavigateUrlFormatString = "showNew.aspx?id={0}";
             @__ctrl.DataTextField = "题目";
             @__ctrl.HeaderText = "题目";
             return @__ctrl;

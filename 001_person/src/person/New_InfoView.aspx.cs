@@ -35,12 +35,21 @@ namespace person
 			 {
 				 if(Request.Params["id"]!=null)
 				 {
+					 //删除新闻只许系统管理员或有修改新闻权限的后台管理员
+					 if(Convert.ToString(Session["userclass"]).Trim()!="系统管理员" && Convert.ToInt32(Session["chgnews"])!=1)
+					 {
+						 Response.Write("<script>alert(\"你无权删除此新闻\");</script>");
+					 }
+					 else
+					 {
 					 String sqlStr = "delete   tblNew where id=@id";
 					 SqlConnection conn = DB.createConn();
 					 conn.Open();
 					 SqlCommand cmd = new SqlCommand(sqlStr,conn);
 					 cmd.Parameters.AddWithValue("@id", Request.Params["id"]);
 					 cmd.ExecuteNonQuery();
+					 conn.Close();
+					 }
 				 }
 				 BindGrid();
 			 }
@@ -59,6 +68,10 @@ namespace person
 			SqlDataAdapter da=new SqlDataAdapter("select * from tblNew",conn);
 			da.Fill(ds,"tblNew");
 			DataTable tb=ds.Tables["tblNew"];
+			foreach(DataRow row in tb.Rows){
+				row["题目"]=Server.HtmlEncode(row["题目"].ToString());
+				row["内容"]=Server.HtmlEncode(row["内容"].ToString());
+			}
 			DataView dv=new DataView(tb);
 			DataGrid1.DataSource=dv;
 			lbl_count.Text=dv.Count.ToString();
@@ -89,6 +102,7 @@ namespace person
 					cmd.Parameters.AddWithValue("@title", tbx_pgId.Text.Trim());
 					cmd.Parameters.AddWithValue("@content", tbx_pgName.Text.Trim());
 					cmd.ExecuteNonQuery();
+					conn.Close();
 			}
 			BindGrid();
 		}

@@ -30,11 +30,13 @@ namespace person
             conn.Open();
             if(txtUserName.Text.ToString().Length == 0) {       //用户名不能为空，不为空才能进行修改。
                 Response.Write("<script>alert('用户名称未填写')</script>");
+                conn.Close();
                 return;
             }
             if (txtPsw.Text.ToString().Length == 0)
             {
                 Response.Write("<script>alert('密码未填写')</script>");
+                conn.Close();
                 return;
             }
 
@@ -51,6 +53,7 @@ namespace person
             cmd.Parameters.AddWithValue("@t7", t7.Text.Trim());
             cmd.Parameters.AddWithValue("@UserName", Convert.ToString(Session["User"]));
             cmd.ExecuteNonQuery();
+            conn.Close();
             Response.Write("<script>alert('修改成功')</script>");
             Response.Write("<script>location.href='default.aspx';</script>");
         }
@@ -81,6 +84,7 @@ namespace person
                 else
                 {
                     dr.Close();
+                    conn.Close();
                     Response.Write("对不起参数有误");
                     Response.End();
                 }

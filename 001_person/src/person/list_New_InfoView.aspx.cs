@@ -31,8 +31,8 @@ namespace person
                     adapter.SelectCommand.Parameters.AddWithValue("@id", Request.Params["id"]);
                     adapter.Fill(ds, "tblNew");
                     foreach(DataRow row in ds.Tables[0].Rows) {
-                        Label1.Text = row["题目"].ToString();
-                        Label2.Text = row["内容"].ToString();
+                        Label1.Text = Server.HtmlEncode(row["题目"].ToString());
+                        Label2.Text = Server.HtmlEncode(row["内容"].ToString());
                     }
                 }
             }

@@ -62,6 +62,7 @@ namespace person
                 }
                 catch
                 {
+                    myConn.Close();
                     Response.Write("<script>alert('对不起，出错了');</script>");
                 }
         
