@@ -36,10 +36,13 @@ public partial class admin_admin_classEdit : System.Web.UI.Page
             else
             {
                 Response.Write("对不起，没有该课题信息信息");
+                read1.Close();
+                conn.Close();
                 // Response.End stops the page here, so an empty edit form is never rendered.
                 Response.End();
             }
-           
+            read1.Close();
+            conn.Close();
         }
 
     }
@@ -68,8 +71,14 @@ public partial class admin_admin_classEdit : System.Web.UI.Page
             // The URL decides which row changes; a classId with no row updates nothing, yet the
             // label still reports success.
             cmd.Parameters.AddWithValue("@classId", Request.QueryString["classId"] ?? "");
-            cmd.ExecuteNonQuery();
-            conn.Close();
+            try
+            {
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                conn.Close();
+            }
             MyLabel.Text = "修改成功!";
         }
     }
@@ -103,5 +112,7 @@ public partial class admin_admin_classEdit : System.Web.UI.Page
                 Response.Redirect("admin_class.aspx");
             }
         }
+        read1.Close();
+        conn.Close();
     }
 }

@@ -99,7 +99,7 @@ namespace ASP {
             #line hidden
             
             #line 37 "/info/admin/Info_Bm.aspx"
-            @__ctrl.BackColor = System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(204)));
+            @__ctrl.BackColor = System.Drawing.Color.FromArgb(((int)(153)), ((int)(0)), ((int)(0)));
             
             #line default
             #line hidden

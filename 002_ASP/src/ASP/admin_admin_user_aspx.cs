@@ -81,6 +81,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.BoundColumn();
             @__ctrl.DataField = "password";
             @__ctrl.HeaderText = "密码";
+            @__ctrl.Visible = false;
             return @__ctrl;
         }
         

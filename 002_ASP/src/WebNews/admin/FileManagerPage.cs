@@ -98,8 +98,12 @@ namespace WebNews.admin {
                     this.MyDataGrid.CurrentPageIndex = 0;
                     break;
             }
-            // The grid must be rebound for the new page index to take effect.
-            this.getFile();
+            // The grid must be rebound for the new page index to take effect, and only an
+            // administrator may see it, as in Page_Load.
+            string userstr = ((string)(Session["userclass"]));
+            if ((userstr != null && userstr.Trim() == "系统管理员")) {
+                this.getFile();
+            }
         }
 
         protected override void OnInit(System.EventArgs e) {
@@ -124,7 +128,8 @@ namespace WebNews.admin {
                 if (System.IO.File.Exists(fileName)) {
                     System.IO.File.Delete(fileName);
                     this.myLabel.Text = "删除文件成功";
-                    if ((this.MyDataGrid.CurrentPageIndex > 0)) {
+                    // Steps back a page only when the deleted file was the last one on it.
+                    if ((this.MyDataGrid.CurrentPageIndex > 0 && this.MyDataGrid.Items.Count == 1)) {
                         this.MyDataGrid.CurrentPageIndex = (this.MyDataGrid.CurrentPageIndex - 1);
                     }
                     this.getFile();

@@ -101,7 +101,9 @@ namespace WebNews.admin
 					MyDataGrid.CurrentPageIndex = 0;
 					break;
 			}
-			getUser();
+			string userclass = (string)Session["userclass"];
+			if(userclass != null && userclass.Trim() == "系统管理员")
+				getUser();
 		}
 
 		#region Web 窗体设计器生成的代码

@@ -11,7 +11,7 @@ namespace WebNews.admin
 	/// <summary>
 	///		admin_useradd 新闻系统 添加管理员
 	/// </summary>
-	public class admin_useradd : System.Web.UI.Page
+	public class admin_useradd : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 	{
 		protected System.Web.UI.WebControls.Label myLabel;
 		protected System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator3;
@@ -63,6 +63,13 @@ namespace WebNews.admin
 
 		protected void Submit_Click(object sender, System.EventArgs e)
 		{
+			//只有系统管理员可以添加管理员
+			string userclass = (string)Session["userclass"];
+			if(userclass == null || userclass.Trim() != "系统管理员")
+			{
+				myLabel.Text = "你无权管理管理员";
+				return;
+			}
 			if(Page.IsValid)
 			{
 				SqlConnection1 = new SqlConnection(ConfigurationSettings.AppSettings["dsn"]);

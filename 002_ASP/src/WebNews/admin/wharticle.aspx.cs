@@ -51,6 +51,7 @@ namespace WebNews.admin
 					myC.SelectCommand=new SqlCommand("select * from  db_fClass",strCon);
 					DataSet nDs=new DataSet();
 					myC.Fill(nDs,"class");
+					strCon.Close();
 					MyDataGrid.DataKeyField="classId";
 					MyDataGrid.DataSource=nDs.Tables["class"];
 					MyDataGrid.DataBind();

@@ -123,9 +123,15 @@ namespace person.admin
             strCon.Open();
             SqlCommand strCmd = new SqlCommand(str1, strCon);
             strCmd.Parameters.AddRange(parameters);
-            strCmd.ExecuteNonQuery();
-            strCmd.Connection.Close();
-            strCon.Close();
+            try
+            {
+                strCmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                strCmd.Connection.Close();
+                strCon.Close();
+            }
         }
         private string getFieldVaule(string strField)
         {

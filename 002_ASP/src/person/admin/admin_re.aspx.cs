@@ -37,6 +37,8 @@ namespace person.admin
 			cmd=new System.Data.SqlClient.SqlCommand("select title,ly,re from guest where id=@id",conn);
 			cmd.Parameters.AddWithValue("@id",strid);
 			System.Data.SqlClient.SqlDataReader read;
+			try
+			{
 			read=cmd.ExecuteReader();
 			while(read.Read())
 			{
@@ -45,7 +47,11 @@ namespace person.admin
 				this.tbre.Text=read.GetValue(2).ToString();
 			}
 			read.Close();
+			}
+			finally
+			{
 			conn.Close();
+			}
 		}
 		#region Web 窗体设计器生成的代码
 		override protected void OnInit(EventArgs e)
@@ -80,8 +86,14 @@ namespace person.admin
 			cmd=new System.Data.SqlClient.SqlCommand("update guest set re=@re where id=@id",conn);
 			cmd.Parameters.AddWithValue("@re",this.tbre.Text.Trim());
 			cmd.Parameters.AddWithValue("@id",this.Lbid.Text);
+			try
+			{
 			cmd.ExecuteNonQuery();
+			}
+			finally
+			{
 			conn.Close();
+			}
 			guestre();
 			Response.Redirect("admin_guest.aspx");
 		}
