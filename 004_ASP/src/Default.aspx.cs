@@ -46,6 +46,7 @@ public partial class _Default : System.Web.UI.Page
 		DataSet ds=new DataSet();
 		SqlDataAdapter cmd=new SqlDataAdapter("select * from db_fClass  where shows=0",cnn);
 		cmd.Fill(ds,"db_fClass");
+		cnn.Close();
 		//开始向页面中输出数据
 		strLists=strLists+"";
 		foreach(DataRow   dr   in   ds.Tables[0].Rows) 
@@ -75,6 +76,7 @@ public partial class _Default : System.Web.UI.Page
 		SqlDataAdapter cmd=new SqlDataAdapter("select top 10 * from db_Article  where classId=@classId"  ,cnn);
 		cmd.SelectCommand.Parameters.AddWithValue("@classId",strclassId);
 		cmd.Fill(ds,"db_Article");
+		cnn.Close();
 		string sreturn= null;
 		foreach(DataRow   dr   in   ds.Tables[0].Rows) 
 		{
@@ -118,6 +120,7 @@ public partial class _Default : System.Web.UI.Page
 		DataSet ds=new DataSet();
 		SqlDataAdapter cmd=new SqlDataAdapter("select * from tblNew",cnn);
 		cmd.Fill(ds,"tblNew");
+		cnn.Close();
 		foreach(DataRow   dr   in   ds.Tables[0].Rows) 
 		{
 			strNews=strNews+"<BR><a href=shownew.aspx?id=";
@@ -138,6 +141,7 @@ public partial class _Default : System.Web.UI.Page
 		DataSet  ds=new DataSet();
 
 		cmd.Fill(ds,  "class");
+		cnn.Close();
 
 		//指定数据集方法
 

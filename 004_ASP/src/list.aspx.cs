@@ -34,9 +34,13 @@ public partial class list : System.Web.UI.Page
 						}
 						else
 						{
+								dr.Close();
+								cnn.Close();
 								Response.Write("对不起 没有该课题信息1");
 								Response.End();
 						}
+						dr.Close();
+						cnn.Close();
 						//写点击率
 						this.addHints();
 						//读并写该选中的课件信息
@@ -98,9 +102,13 @@ public partial class list : System.Web.UI.Page
 				}
 				else
 				{
+						dr.Close();
+						cnn.Close();
 						Response.Write("对不起 没有该资料信息");
 						Response.End();
 				}
+				dr.Close();
+				cnn.Close();
 		}
 		public string show1(Object de)
 		{
@@ -117,12 +125,20 @@ public partial class list : System.Web.UI.Page
 				cmd.Parameters.AddWithValue("@UserName", Convert.ToString(Session["User"]));
 				cmd.Parameters.AddWithValue("@className", className.Text);
 				SqlDataReader dr = cmd.ExecuteReader();
+				try
+				{
 				if (dr.Read())
 				{
 						return dr["t"].ToString();
 				}
 
 				return "0";
+				}
+				finally
+				{
+						dr.Close();
+						cnn.Close();
+				}
 		}
 		//执行下载
 		protected void Button1_Click(object sender, EventArgs e)
@@ -167,6 +183,7 @@ public partial class list : System.Web.UI.Page
 				string url="./upfiles/"+strFileName;
 				if (strFileName.Length > 0)
 				{
+						cnn.Close();
 						Response.Redirect(url);
 				}
 				else

@@ -47,6 +47,8 @@ public class show : System.Web.UI.Page, IRequiresSessionState {
 				Label1.Text=myReader["className"].ToString();
 				Label2.Text=myReader["Pwriter"].ToString();
 			} else {
+				myReader.Close();
+				conn.Close();
 				Response.Write("对不起 没有该课题信息");
 				Response.End();
 			}
@@ -76,7 +78,9 @@ public class show : System.Web.UI.Page, IRequiresSessionState {
 		try{
 			myCommand.Fill(myDataSet,"Article");
 		}
-		catch(SqlException){
+		catch(SqlException err){
+			Label3.Visible=true;
+			Label3.Text="数据库操作错误："+err.Message;
 		}
 		//绑定
 		MyDataGrid.DataSource=myDataSet;
@@ -166,6 +170,7 @@ public class show : System.Web.UI.Page, IRequiresSessionState {
 					Label3.Text="数据库操作错误："+err.Message;
 				}
 				//绑定
+				MyDataGrid.CurrentPageIndex=0;
 				MyDataGrid.DataSource=myDataSet;
 				MyDataGrid.DataBind();
 			}

@@ -21,7 +21,7 @@ public class so : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionSt
     
     protected void Page_Load(object sender, System.EventArgs e)
     {
-        name.Text = Session["name"].ToString();
+        name.Text = System.Convert.ToString(Session["name"]);
 
         System.Data.SqlClient.SqlConnection objconn = new System.Data.SqlClient.SqlConnection(System.Configuration.ConfigurationManager.AppSettings["dsn"]);
         objconn.Open();
@@ -36,7 +36,7 @@ public class so : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionSt
         {
             objAdapter.Fill(objdataset1, "Article");
         }
-        catch (System.Exception) { }
+        catch (System.Exception ex) { Label1.Text = "数据库操作错误：" + ex.Message; }
         objconn.Close();
         GridView1.DataSource = objdataset1.Tables["Article"];
         GridView1.DataBind();

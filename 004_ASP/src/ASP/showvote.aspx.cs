@@ -339,7 +339,7 @@ namespace ASP
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\r\n<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\" \"htt" +
                         "p://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd\">\r\n\r\n<html xmlns=\"http:" +
-                        "//www.w3.org/1999/xhtml\" >\r\n<"));
+                        "//www.w3.org/1999/xhtml\" >\r\n"));
             System.Web.UI.HtmlControls.HtmlHead @__ctrl1 = this.@__BuildControlHead1();
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n<body>\r\n    "));

@@ -136,10 +136,11 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.HyperLinkField();
             System.Web.UI.WebControls.HyperLinkField @__ctrl4;
             @__ctrl4 = @__ctrl;
-            System.String[] dataNavigateUrlFieldsArray = new System.String[1];
+            System.String[] dataNavigateUrlFieldsArray = new System.String[2];
             dataNavigateUrlFieldsArray[0] = "articleid";
+            dataNavigateUrlFieldsArray[1] = "classId";
             @__ctrl4.DataNavigateUrlFields = dataNavigateUrlFieldsArray;
-            @__ctrl.DataNavigateUrlFormatString = "list.aspx?articleid={0}&&classId={0}";
+            @__ctrl.DataNavigateUrlFormatString = "list.aspx?articleid={0}&&classId={1}";
             @__ctrl.HeaderText = "详细信息";
             @__ctrl.Text = "详细信息";
             return @__ctrl;

@@ -65,7 +65,7 @@ namespace ASP {
         private void @__BuildControl__control5(System.Web.UI.WebControls.TableItemStyle @__ctrl) {
             @__ctrl.Font.Bold = true;
             @__ctrl.ForeColor = System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(204)));
-            @__ctrl.BackColor = System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(204)));
+            @__ctrl.BackColor = System.Drawing.Color.FromArgb(((int)(153)), ((int)(0)), ((int)(0)));
             @__ctrl.Font.Italic = false;
             @__ctrl.Font.Overline = false;
             @__ctrl.Font.Strikeout = false;

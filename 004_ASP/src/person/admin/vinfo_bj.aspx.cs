@@ -92,7 +92,7 @@ namespace person.admin
 
                 string str1 = dL.Text;
                 string[] arr = str1.Split('-');
-                strExe1 = "Update tbl选课 set UserName= @user,科目ID=@classId where id=@id";
+                strExe1 = "Update tbl选课 set UserName= @user,培训班ID=@classId where id=@id";
                 ExeSql(strExe1,
                     new SqlParameter("@user", dP.Text),
                     new SqlParameter("@classId", arr[0]),
