@@ -101,6 +101,7 @@ namespace ASP
             @__ctrl.Font.Bold = true;
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("搜\u3000索"));
+            @__ctrl.ValidationGroup = "search";
             @__ctrl.Click += new global::System.EventHandler(this.LinkButton1_Click);
             return @__ctrl;
         }
@@ -111,8 +112,9 @@ namespace ASP
             this.RequiredFieldValidator1 = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "RequiredFieldValidator1";
-            @__ctrl.ControlToValidate = "search";
+            @__ctrl.ControlToValidate = "keyword";
             @__ctrl.ErrorMessage = "＊请输入搜索内容！";
+            @__ctrl.ValidationGroup = "search";
             return @__ctrl;
         }
         

@@ -53,9 +53,13 @@ namespace WebNews.admin
               }
               else
               {
+              Dr.Close();
+              Myconnection.Close();
               Response.Write("对不起 没有该课题信息");
               Response.End();
               }
+              Dr.Close();
+              Myconnection.Close();
 
 		}
         }
@@ -232,7 +236,7 @@ namespace WebNews.admin
 
         private static bool IsExecutableExtension(string extension)
         {
-            string[] blocked = { ".exe", ".bat", ".com", ".cmd", ".aspx", ".asp", ".asa", ".ashx", ".asmx", ".ascx", ".asax", ".axd", ".master", ".svc", ".rem", ".soap", ".cshtml", ".vbhtml", ".config", ".cer", ".cdx", ".shtml", ".shtm", ".stm" };
+            string[] blocked = { ".exe", ".bat", ".com", ".cmd", ".aspx", ".asp", ".asa", ".ashx", ".asmx", ".ascx", ".asax", ".axd", ".master", ".svc", ".rem", ".soap", ".cshtml", ".vbhtml", ".config", ".cer", ".cdx", ".shtml", ".shtm", ".stm", ".htm", ".html", ".xhtml", ".svg" };
             return Array.IndexOf(blocked, extension.Trim().ToLowerInvariant()) >= 0;
         }
     //添加标题，作者，新闻内容，所属类别

@@ -56,9 +56,13 @@ namespace WebNews.admin
               }
               else
               {
+              Dr.Close();
+              Myconnection.Close();
               Response.Write("对不起 没有该课题信息");
               Response.End();
               }
+              Dr.Close();
+              Myconnection.Close();
             }
             
            getArticle();
@@ -89,6 +93,10 @@ namespace WebNews.admin
               
               
               DataSet1 = new System.Data.DataSet();
+              //其他管理员没有查询命令，列表为空
+              if(SqlDataAdapter1.SelectCommand == null)
+                  DataSet1.Tables.Add("Article");
+              else
               try
               {
                   SqlDataAdapter1.Fill(DataSet1,"Article");

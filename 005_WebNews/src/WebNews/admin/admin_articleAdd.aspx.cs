@@ -44,7 +44,7 @@ namespace WebNews.admin
 				int classId = System.Convert.ToInt32( Request.QueryString["classId"] );				
 				string userclass;
 				userclass = ( string)Session["userclass"];
-				if (userclass.Trim()=="系统管理员" || (int)Session["addnews"]==1 || (int)Session["addnchk"]==1 )
+				if (mayAdd())
 				{				
 					string connectionString = System.Configuration.ConfigurationSettings.AppSettings["dsn"];
 					System.Data.SqlClient.SqlConnection Conn = new System.Data.SqlClient.SqlConnection(connectionString);
@@ -60,9 +60,13 @@ namespace WebNews.admin
 					}
 					else
 					{
+						objReader1.Close();
+						Conn.Close();
 						Response.Write("对不起 没有该课题信息");
 						Response.End();
 					}				
+					objReader1.Close();
+					Conn.Close();
 				}	
 				else
 				{
@@ -70,6 +74,13 @@ namespace WebNews.admin
 				}
 			}  
 		} 
+
+		//系统管理员或有添加权限的管理员才能添加文章；未登录时没有权限
+		private bool mayAdd()
+		{
+			string userclass = (string)Session["userclass"];
+			return userclass != null && (userclass.Trim()=="系统管理员" || (int)Session["addnews"]==1 || (int)Session["addnchk"]==1);
+		}
 
 		//警告：下面定义该事件的代码行可能是必要的。
 		//不要删除或移动他们
@@ -191,7 +202,7 @@ namespace WebNews.admin
 				SqlCommand1.Parameters["@checkup"].Value = (int)Session["addnchk"];		
 			}
 
-			if (extension.ToLower()==".exe" || extension.ToLower()==".bat" || extension.ToLower()==".com")
+			if (admin_articleEdit.IsBlockedFileType(extension))
 			{
 				myLabel.Text = "您选的类型错误";
 				SqlConnection1.Close();
@@ -227,7 +238,7 @@ namespace WebNews.admin
 
 		protected void Submit_Click(System.Object sender,System.EventArgs e) //发送
 		{
-			if ( Page.IsValid ) 
+			if ( Page.IsValid && mayAdd() ) 
 			{
 				addArticle();
 				//处理编辑权限

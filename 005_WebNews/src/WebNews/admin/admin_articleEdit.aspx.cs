@@ -30,10 +30,11 @@ namespace WebNews.admin
 			".exe", ".bat", ".com",
 			".aspx", ".asp", ".asa", ".asax", ".ascx", ".ashx", ".asmx", ".axd",
 			".config", ".cs", ".vb", ".cdx", ".cer", ".idc", ".shtml", ".shtm", ".stm",
-			".rem", ".soap", ".svc", ".htr", ".printer", ".licx", ".resx", ".master", ".skin", ".browser", ".sitemap"
+			".rem", ".soap", ".svc", ".htr", ".printer", ".licx", ".resx", ".master", ".skin", ".browser", ".sitemap",
+			".htm", ".html", ".xhtml", ".svg"
 		};
 
-		private static bool IsBlockedFileType(string fileType)
+		internal static bool IsBlockedFileType(string fileType)
 		{
 			return Array.IndexOf(blockedFileTypes, fileType.ToLower()) >= 0;
 		}
@@ -44,12 +45,18 @@ namespace WebNews.admin
 			{
 				getArticle();
 
-				if((String)Session["userclass"] != "系统管理员" && (int)Session["chgnews"] != 1 )
+				if(!mayEdit())
 				{
 					Page.Visible = false;
 					
 				}
 			}
+		}
+
+		//系统管理员或有修改权限的管理员才能修改文章；未登录时没有权限
+		private bool mayEdit()
+		{
+			return (String)Session["userclass"] == "系统管理员" || Convert.ToInt32(Session["chgnews"]) == 1;
 		}
 
 		private void getArticle()
@@ -73,6 +80,8 @@ namespace WebNews.admin
 			catch (SqlException er)
 			{
 				myLabel.Text="数据库操作错误："+er.Message;
+				SqlConnection1.Close();
+				return;
 			}			
 
 			if(SqlDataReader1.Read())
@@ -110,7 +119,7 @@ namespace WebNews.admin
 
 		protected void xiugai_Click(object sender, System.EventArgs e)
 		{
-			if(Page.IsValid)
+			if(Page.IsValid && mayEdit())
 			{
 				string fileName="";
 				string fileType="";

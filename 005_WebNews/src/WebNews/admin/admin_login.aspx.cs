@@ -79,6 +79,7 @@ namespace WebNews.admin
 				catch(System.Data.SqlClient.SqlException se)
 				{
 					Label1.Text = "数据库操作错误：" + se.Message;
+					SqlConnection1.Close();
 					return;
 				}
 

@@ -125,8 +125,8 @@ namespace WebNews.admin
 				}
 				else
 				{
-					// Stays 0 if the count query returns no row or fails, and 0 is then passed on
-					// as the target's count.
+					// Stays 0 if the count query returns no row, and 0 is then passed on as the
+					// target's count; if the query fails, nothing is moved.
 					int articles=0; 
                    //首先求出源分类下的新闻数
                    SqlConnection1 = new SqlConnection(ConfigurationSettings.AppSettings["dsn"]); 
@@ -143,12 +143,13 @@ namespace WebNews.admin
 						SqlConnection1.Open(); 
 						SqlDataReader1 = SqlCommand1.ExecuteReader();
 						if(SqlDataReader1.Read()==true)
-							articles=Convert.ToInt16( SqlDataReader1["ArticleNums"]);
+							articles=Convert.ToInt32( SqlDataReader1["ArticleNums"]);
 
 				   }
 				   catch(SqlException ex)
 				   { 
 						myLabel.Text = "数据库操作错误：" + ex.Message;     
+						return;
 				   } 
                    finally
                    {  

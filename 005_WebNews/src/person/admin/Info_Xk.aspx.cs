@@ -76,9 +76,9 @@ namespace person.admin {
                 string ID = dL.Text;
                 string str;
                 string[] sl = ID.Split('-');
-                str = "Update tbl选课 set UserName=@UserName,科目ID=@SubjectID where id=@id";
+                str = "Update tbl选课 set UserName=@UserName,培训班ID=@ClassID where id=@id";
                 ExeSql(str, new System.Data.SqlClient.SqlParameter("@UserName", dP.Text),
-                    new System.Data.SqlClient.SqlParameter("@SubjectID", sl[0]),
+                    new System.Data.SqlClient.SqlParameter("@ClassID", sl[0]),
                     new System.Data.SqlClient.SqlParameter("@id", EditButton.ToolTip));
             }
             BindGrid();
@@ -123,9 +123,12 @@ namespace person.admin {
             Conn.Open();
             System.Data.SqlClient.SqlCommand myCommand = new System.Data.SqlClient.SqlCommand(str1, Conn);
             myCommand.Parameters.AddRange(parameters);
-            myCommand.ExecuteNonQuery();
-            myCommand.Connection.Close();
-            Conn.Close();
+            try {
+                myCommand.ExecuteNonQuery();
+            } finally {
+                myCommand.Connection.Close();
+                Conn.Close();
+            }
         }
 
         private string getFieldVaule(string strField) {

@@ -129,10 +129,15 @@ namespace person.admin
 			sqlConn.Open();
 			SqlCommand sqlComm = new SqlCommand(str1, sqlConn);
 			sqlComm.Parameters.AddRange(parameters);
-			sqlComm.ExecuteNonQuery();									
-							
-			sqlComm.Connection.Close();	
-			sqlConn.Close();
+			try
+			{
+				sqlComm.ExecuteNonQuery();
+			}
+			finally
+			{
+				sqlComm.Connection.Close();
+				sqlConn.Close();
+			}
 		}
 
 		private string getFieldVaule(string strField)
@@ -146,8 +151,14 @@ namespace person.admin
 			adapter.SelectCommand.Parameters.AddWithValue("@id", EditButton.ToolTip);
 			DataSet ds = new DataSet();
 
-			adapter.Fill(ds, tblName);
-			sqlConn.Close();
+			try
+			{
+				adapter.Fill(ds, tblName);
+			}
+			finally
+			{
+				sqlConn.Close();
+			}
 			System.Data.DataRow myr =ds.Tables[tblName].Rows[0];
 			return myr[strField].ToString() ;
 			

@@ -85,6 +85,7 @@ namespace person.admin
 			myCommand.Parameters.AddWithValue("@id",strId);
 			myConnection.Open();
 			myCommand.ExecuteNonQuery();
+			myConnection.Close();
 			this.admin();
 		}
 		private void DataGrid1_ItemDataBound(object sender, System.Web.UI.WebControls.DataGridItemEventArgs e)

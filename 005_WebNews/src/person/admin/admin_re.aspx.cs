@@ -54,6 +54,8 @@ namespace person.admin
 				tbly.Text=dt.GetValue(1).ToString();
 				tbre.Text=dt.GetValue(2).ToString();
 		    }
+			dt.Close();
+			Conn.Close();
 		}
 	}
 }
