@@ -105,7 +105,7 @@ public class BackOffice2Tests
 
         // The passed article counts for its admin, as a directly published one does.
         var (_, adminRow) = await FindRow(sys, await sys.Get("admin/admin_user.aspx"), "LinkButton1", td => td == writer);
-        Assert.Equal("1", adminRow.Children[5].TextContent.Trim());
+        Assert.Equal("1", adminRow.Children[4].TextContent.Trim());
 
         // The edit right opens the edit form at the next login; rights are the system administrator's to set.
         var edit = "admin/admin_articleEdit.aspx?articleid=" + await Make.ArticleId(sys, classId, "P" + id);
@@ -118,6 +118,44 @@ public class BackOffice2Tests
         page = await sys.Get("admin/admin_popedom.aspx?username=none" + id);
         Assert.Contains("对不起，没有该管理员信息", page.Html);
         Assert.Null(page.Find("input[name=Submit]"));
+    }
+
+    [Fact]
+    public async Task PostsFromAnAdminWithoutTheRightChangeAndListNothing()
+    {
+        var sys = await LoggedIn();
+        var classId = await AddCategory(sys);
+        var title = "t" + Make.Name();
+        var addForm = await sys.Get("admin/admin_articleAdd.aspx?classId=" + classId);
+        Assert.Contains("添加信息成功", (await PostArticle(sys, addForm, title, title + ".txt")).Html);
+        var writer = "w" + Make.Name();
+        await AddAdmin(sys, writer, "pw");
+        var other = await LoggedIn(writer, "pw");
+
+        // The add and edit forms, posted by an admin with neither right, store nothing.
+        Assert.DoesNotContain("添加信息成功", (await PostArticle(other, addForm, "x" + title, "x.txt")).Html);
+        Assert.Null(await Make.ArticleId(sys, classId, "x" + title));
+        var editForm = await sys.Get("admin/admin_articleEdit.aspx?articleid=" + await Make.ArticleId(sys, classId, title));
+        var edited = await other.Click(editForm, "xiugai", new Dictionary<string, string> { ["Title"] = "y" + title }, ("Upload", "none.txt", []));
+        Assert.DoesNotContain("修改信息成功", edited.Html);
+        Assert.NotNull(await Make.ArticleId(sys, classId, title));
+
+        // The article list opens, empty; paging the files or the accounts lists none of them.
+        var list = await other.Get("admin/admin_article.aspx?classId=" + classId);
+        Assert.Equal(System.Net.HttpStatusCode.OK, list.Status);
+        Assert.DoesNotContain(title, list.Html);
+        var files = await other.Get("admin/admin_upfiles.aspx");
+        Assert.Contains("你无权管理文件", files.Html);
+        Assert.Empty(Rows(await other.PostBack(files, "btnFirst")));
+        Assert.Empty(Rows(await other.PostBack(await other.Get("admin/admin_user.aspx"), "btnFirst")));
+
+        // Only the system administrator adds accounts.
+        foreach (var browser in new[] { other, new Browser() })
+        {
+            var name = "n" + Make.Name();
+            Assert.Contains("你无权管理管理员", (await AddAdmin(browser, name, "pw")).Html);
+            Assert.Contains("用户名或密码错误", (await new Browser().AdminLogin(name, "pw")).Html);
+        }
     }
 
     [Fact]
@@ -151,8 +189,11 @@ public class BackOffice2Tests
     {
         var sys = await LoggedIn();
         string name = "e" + Make.Name(), renamed = "f" + Make.Name();
-        await AddAdmin(sys, name, "pw", "note" + name);
+        await AddAdmin(sys, name, "pw" + name, "note" + name);
         var (page, row) = await FindRow(sys, await sys.Get("admin/admin_user.aspx"), "LinkButton1", td => td == name);
+        // Passwords are not shown.
+        Assert.DoesNotContain("密码", page.Find("table#MyDataGrid tr")!.TextContent);
+        Assert.DoesNotContain(row.Children, td => td.TextContent.Trim() == "pw" + name);
         page = await Command(sys, page, row, "编辑");
         Assert.Equal(name, page.Find("input[name=Username1]")!.GetAttribute("value"));
         Assert.Equal("note" + name, page.Find("input[name=Remarks1]")!.GetAttribute("value"));

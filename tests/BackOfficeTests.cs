@@ -246,13 +246,16 @@ public class BackOfficeTests(SiteFixture site)
     }
 
     [Fact]
-    public async Task AddingAnArticleRefusesAnExeFile()
+    public async Task AddingAnArticleRefusesAnExeOrAPageFile()
     {
         var browser = await Admin();
         var classId = await AddCategory(browser, "e" + Make.Name());
-        var title = "t" + Make.Name();
-        Assert.Contains("您选的类型错误", (await AddArticle(browser, classId, title, "run.exe")).Html);
-        Assert.Null(await Make.ArticleId(browser, classId, title));
+        foreach (var file in new[] { "run.exe", "page.aspx", "page.html" })
+        {
+            var title = "t" + Make.Name();
+            Assert.Contains("您选的类型错误", (await AddArticle(browser, classId, title, file)).Html);
+            Assert.Null(await Make.ArticleId(browser, classId, title));
+        }
         Assert.Equal("0", await Count(browser, classId));
     }
 

@@ -1,5 +1,4 @@
 using System.Text;
-using System.Text.RegularExpressions;
 using AngleSharp.Dom;
 using Xunit;
 
@@ -12,10 +11,6 @@ public class PublicSite2Tests(SiteFixture site)
     /// <summary>The grid row (tr) of the grid that holds the text.</summary>
     static IElement? Row(WebPage page, string text, string grid = "DataGrid1") =>
         page.Doc.QuerySelectorAll($"#{grid} tr").FirstOrDefault(r => r.TextContent.Contains(text));
-
-    /// <summary>The number in the first link of the row whose href has "key=".</summary>
-    static string LinkId(IElement row, string key) =>
-        Regex.Match(row.InnerHtml, key + @"=(\d+)", RegexOptions.IgnoreCase).Groups[1].Value;
 
     [Fact]
     public async Task LoggedInUserLeavesAMessageAndLandsOnTheMessageList()
@@ -50,16 +45,24 @@ public class PublicSite2Tests(SiteFixture site)
     {
         var b = new Browser();
         var before = int.Parse((await b.Get("New_InfoView.aspx")).Find("#lbl_count")!.TextContent);
-        var title = Make.Name("n");
-        var page = await AddNews(b, await b.Get("New_InfoView.aspx"), title, "body" + title);
+        var (title, body) = (Make.Name("n"), "write &lt;b&gt; for bold & more");
+        var page = await AddNews(b, await b.Get("New_InfoView.aspx"), title, body);
         Assert.Equal(before + 1, int.Parse(page.Find("#lbl_count")!.TextContent));
-        var id = LinkId(Row(page, title)!, "id");
+        Assert.Contains(body, Row(page, title)!.TextContent);
 
-        var shown = await b.Get($"showNew.aspx?id={id}");
+        // The title opens the news; only the delete link deletes it, and only for the back office.
+        string Link(string text) => new Uri(page.Url, Row(page, title)!.QuerySelectorAll("a").Single(a => a.TextContent == text).GetAttribute("href")!).ToString();
+        var shown = await b.Get(Link(title));
         Assert.Equal(title, shown.Find("#Label1")!.TextContent);
-        Assert.Equal("body" + title, shown.Find("#Label2")!.TextContent);
+        Assert.Equal(body, shown.Find("#Label2")!.TextContent);
+        var delete = Link("删除");
+        page = await b.Get(delete);
+        Assert.Contains("你无权删除此新闻", page.Html);
+        Assert.NotNull(Row(page, title));
 
-        page = await b.Get($"New_InfoView.aspx?id={id}");
+        var admin = new Browser();
+        await admin.AdminLogin();
+        page = await admin.Get(delete);
         Assert.Null(Row(page, title));
         Assert.Equal(before, int.Parse(page.Find("#lbl_count")!.TextContent));
     }
@@ -88,6 +91,10 @@ public class PublicSite2Tests(SiteFixture site)
             await b.Get($"admin/Info_Bm.aspx?tjid={await Make.Subject(b, Make.Name("s"))}");
         var pages = await b.GridPages("vInfo_Bm.aspx");
         Browser.SecondPageDiffers(pages);
+        // The header's text does not take its background's colour.
+        var header = pages[0].Find("#DataGrid1 tr")!.GetAttribute("style")!.Replace(" ", "");
+        string Colour(string property) => System.Text.RegularExpressions.Regex.Match(header, $"(?:^|;){property}:([^;]+)").Groups[1].Value;
+        Assert.NotEqual(Colour("background-color"), Colour("color"));
         Assert.Contains("teacher" + marked, pages.Select(p => Row(p, marked)).First(r => r != null)!.TextContent);
         Assert.All(pages, p => Assert.Null(Row(p, plain)));
     }
@@ -158,14 +165,18 @@ public class PublicSite2Tests(SiteFixture site)
     {
         var b = new Browser();
         await b.Register(Make.Name("s"), "pw", false);
-        var title = Make.Name("a");
         var form = await PublishForm(b, 13);
         var count = await Make.ArticleCount("13");
-        var page = await Publish(b, form, title, title + ".aspx");
-        Assert.Contains("您选的类型错误", page.Find("#myLabel")!.TextContent);
+        // A server page, and a page a browser shows on this site's address.
+        foreach (var type in new[] { ".aspx", ".html" })
+        {
+            var title = Make.Name("a");
+            var page = await Publish(b, form, title, title + type);
+            Assert.Contains("您选的类型错误", page.Find("#myLabel")!.TextContent);
+            Assert.DoesNotContain(title, (await b.Get("show.aspx?classId=13")).Html);
+            Assert.Empty(Uploaded(title + type));
+        }
         Assert.Equal(count, await Make.ArticleCount("13"));
-        Assert.DoesNotContain(title, (await b.Get("show.aspx?classId=13")).Html);
-        Assert.Empty(Uploaded(title + ".aspx"));
 
         Assert.Contains("对不起 没有该课题信息", (await b.Get("admin/Uadmin_articleAdd.aspx?classId=999999")).Html);
     }

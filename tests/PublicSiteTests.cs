@@ -157,6 +157,10 @@ public class PublicSiteTests
         Assert.Single(rows);
         Assert.Equal(t.Titles[3], rows[0].QuerySelector("td")!.TextContent);
         Assert.StartsWith("list.aspx?articleid=", rows[0].QuerySelector("a")!.GetAttribute("href"));
+
+        var unsearched = await new Browser().Get("so.aspx");
+        Assert.Equal(System.Net.HttpStatusCode.OK, unsearched.Status);
+        Assert.NotNull(unsearched.Find("#GridView1, #name"));
     }
 
     [Fact]
@@ -175,14 +179,15 @@ public class PublicSiteTests
         Assert.Equal(new[] { t.Titles[0] }, GridTitles(page));
         Assert.Equal(2, page.Doc.QuerySelectorAll("select[name=DropDownList2] option").Length);
         Assert.Equal("第2页", page.Find("#lblCurrentIndex")?.TextContent);
+        // A search from the second page shows its one page of results.
+        var found = await browser.PostBack(page, "LinkButton1", "", new Dictionary<string, string> { ["keyword"] = t.Titles[5], ["search"] = "按标题" });
+        Assert.Equal(new[] { t.Titles[5] }, GridTitles(found));
 
         page = await browser.Click(page, "Button3", new Dictionary<string, string> { ["DropDownList2"] = "第1页" });
         Assert.Equal(first, GridTitles(page));
         var gridNext = page.Doc.QuerySelectorAll("#MyDataGrid a").Single(a => a.TextContent == ">").GetAttribute("href")!.Split('\'')[1];
         Assert.Equal(new[] { t.Titles[0] }, GridTitles(await browser.PostBack(page, gridNext)));
 
-        page = await browser.PostBack(page, "LinkButton1", "", new Dictionary<string, string> { ["keyword"] = t.Titles[5], ["search"] = "按标题" });
-        Assert.Equal(new[] { t.Titles[5] }, GridTitles(page));
         page = await browser.PostBack(page, "LinkButton1", "", new Dictionary<string, string> { ["keyword"] = string.Format(t.Content, 7), ["search"] = "按内容" });
         Assert.Equal(new[] { t.Titles[7] }, GridTitles(page));
     }
