@@ -84,6 +84,8 @@ public class BackOffice2Tests
             Assert.Contains("添加信息成功", (await PostArticle(author, form, title, title + ".txt")).Html);
         Assert.Equal(0, await Make.ArticleCount(classId));
 
+        // Without the review right, paging the review list shows none of them.
+        Assert.Empty(Rows(await author.PostBack(await author.Get("admin/admin_check.aspx"), "btnFirst")));
         var page = await sys.Get("admin/admin_check.aspx");
         var pages = int.Parse(Regex.Match(page.Find("#lblPageCount")!.TextContent, @"\d+").Value);
         Assert.True(pages >= 2);
@@ -140,22 +142,33 @@ public class BackOffice2Tests
         Assert.DoesNotContain("修改信息成功", edited.Html);
         Assert.NotNull(await Make.ArticleId(sys, classId, title));
 
-        // The article list opens, empty; paging the files or the accounts lists none of them.
+        // The article list opens, empty, and searching it finds nothing; paging the files or the accounts lists none of them.
         var list = await other.Get("admin/admin_article.aspx?classId=" + classId);
         Assert.Equal(System.Net.HttpStatusCode.OK, list.Status);
-        Assert.DoesNotContain(title, list.Html);
+        Assert.DoesNotContain(title, list.Find("table#MyDataGrid")!.TextContent);
+        var searched = await other.PostBack(list, "LinkButton1", "", new Dictionary<string, string> { ["keyword"] = title, ["search"] = "title" });
+        Assert.DoesNotContain(title, searched.Find("table#MyDataGrid")!.TextContent);
         var files = await other.Get("admin/admin_upfiles.aspx");
         Assert.Contains("你无权管理文件", files.Html);
         Assert.Empty(Rows(await other.PostBack(files, "btnFirst")));
         Assert.Empty(Rows(await other.PostBack(await other.Get("admin/admin_user.aspx"), "btnFirst")));
 
-        // Only the system administrator adds accounts.
+        // Only the system administrator adds or deletes accounts, sets rights and adds categories.
         foreach (var browser in new[] { other, new Browser() })
         {
             var name = "n" + Make.Name();
             Assert.Contains("你无权管理管理员", (await AddAdmin(browser, name, "pw")).Html);
             Assert.Contains("用户名或密码错误", (await new Browser().AdminLogin(name, "pw")).Html);
         }
+        var (users, row) = await FindRow(sys, await sys.Get("admin/admin_user.aspx"), "LinkButton1", td => td == writer);
+        await Command(other, users, row, "删除");
+        await LoggedIn(writer, "pw");
+        await other.Click(await sys.Get("admin/admin_popedom.aspx?username=" + writer), "Submit", new Dictionary<string, string> { ["addnews"] = "on" });
+        Assert.False((await sys.Get("admin/admin_popedom.aspx?username=" + writer)).Find("input[name=addnews]")!.HasAttribute("checked"));
+        var category = Make.Name("c");
+        await other.Click(await sys.Get("admin/admin_class.aspx"), "Submit", new Dictionary<string, string>
+        { ["Classname"] = category, ["Pwriter"] = "p", ["ddlState"] = "0", ["startime"] = "2024-01-01", ["finishtime"] = "2024-12-31" });
+        Assert.DoesNotContain(category, (await new Browser().Get("Default.aspx")).Html);
     }
 
     [Fact]

@@ -71,6 +71,9 @@ namespace WebNews.admin
 		//保存所选权限，关键字以逗号连接
 		protected void Submit_Click(object sender, System.EventArgs e)
 		{
+			string userclass = (string)Session["userclass"];
+			if(userclass == null || userclass.Trim() != "系统管理员")
+				return;
 			string popedom = "";
 			foreach(CheckBox box in Boxes())
 				if(box.Checked)

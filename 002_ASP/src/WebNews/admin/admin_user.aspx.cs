@@ -49,8 +49,7 @@ namespace WebNews.admin
 			{
 				//修改表单在点击"编辑"后才显示
 				Panel1.Visible = false;
-				string userclass = (string)Session["userclass"];
-				if(userclass != null && userclass.Trim() == "系统管理员")
+				if(IsSysAdmin())
 				{
 					getUser();
 				}
@@ -59,6 +58,13 @@ namespace WebNews.admin
 					myLabel.Text = "你无权管理管理员";
 				}
 			}
+		}
+
+		//只有系统管理员能查看和修改管理员；每次回发都要检查
+		private bool IsSysAdmin()
+		{
+			string userclass = (string)Session["userclass"];
+			return userclass != null && userclass.Trim() == "系统管理员";
 		}
 
 		private void getUser()
@@ -101,8 +107,7 @@ namespace WebNews.admin
 					MyDataGrid.CurrentPageIndex = 0;
 					break;
 			}
-			string userclass = (string)Session["userclass"];
-			if(userclass != null && userclass.Trim() == "系统管理员")
+			if(IsSysAdmin())
 				getUser();
 		}
 
@@ -130,6 +135,8 @@ namespace WebNews.admin
 		//编辑：把所选管理员的资料填入修改表单
 		private void MyDataGrid_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			if(!IsSysAdmin())
+				return;
 			object id = MyDataGrid.DataKeys[MyDataGrid.SelectedIndex];
 			SqlConnection1 = new SqlConnection(ConfigurationSettings.AppSettings["dsn"]);
 			SqlCommand1 = new SqlCommand("select username, userclass, remark from db_admin where id = @id", SqlConnection1);
@@ -164,7 +171,7 @@ namespace WebNews.admin
 		//修改所编辑的管理员
 		protected void Submit_Click(object sender, System.EventArgs e)
 		{
-			if(Page.IsValid && ViewState["id"] != null)
+			if(Page.IsValid && ViewState["id"] != null && IsSysAdmin())
 			{
 				SqlConnection1 = new SqlConnection(ConfigurationSettings.AppSettings["dsn"]);
 				SqlCommand1 = new SqlCommand("update db_admin set username = @username, password = @password, userclass = @userclass, remark = @remark where id = @id", SqlConnection1);
@@ -198,6 +205,8 @@ namespace WebNews.admin
 		//删除管理员
 		private void MyDataGrid_DeleteCommand(object source, DataGridCommandEventArgs e)
 		{
+			if(!IsSysAdmin())
+				return;
 			SqlConnection1 = new SqlConnection(ConfigurationSettings.AppSettings["dsn"]);
 			SqlCommand1 = new SqlCommand("delete from db_admin where id = @id", SqlConnection1);
 			SqlCommand1.Parameters.Add("@id", SqlDbType.Int);

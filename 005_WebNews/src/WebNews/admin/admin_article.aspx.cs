@@ -247,7 +247,8 @@ namespace WebNews.admin
 
 		protected void LinkButton1_Click(object sender, System.EventArgs e)
 		{
-            if(Page.IsValid==true)
+            //同列表一样，只有系统管理员能搜索全部文章
+            if(Page.IsValid==true && ((string)Session["userclass"]).Trim()=="系统管理员")
             {
               //新闻搜索代码，用于搜索完成关键字新闻搜索
               SqlConnection1 = new System.Data.SqlClient.SqlConnection(ConfigurationSettings.AppSettings["dsn"]);

@@ -56,6 +56,8 @@ namespace WebNews.admin
 		//取得待审核的文章，关键字不空时按标题或内容查找
 		private void getArticle()
 		{
+			if(!CanCheck())
+				return;
 			SqlConnection1 = new SqlConnection(ConfigurationSettings.AppSettings["dsn"]);
 			string sql = "select a.articleid, a.title, f.className as classname, a.dateandtime, a.username from db_Article a left join db_fClass f on f.classId = a.classId where a.checkup = 0";
 			if(keyword.Text.Trim() != "")
@@ -130,7 +132,7 @@ namespace WebNews.admin
 		//通过审核：置checkup=1，并像直接发布一样统计管理员和分类的文章数
 		private void MyDataGrid_ItemCommand(object source, DataGridCommandEventArgs e)
 		{
-			if(e.CommandName != "pass")
+			if(e.CommandName != "pass" || !CanCheck())
 				return;
 			SqlConnection1 = new SqlConnection(ConfigurationSettings.AppSettings["dsn"]);
 			SqlCommand1 = new SqlCommand("update db_Article set checkup = 1 where articleid = @articleid", SqlConnection1);
@@ -172,6 +174,8 @@ namespace WebNews.admin
 		//删除待审核文章（未通过的文章没有计入统计数）
 		private void MyDataGrid_DeleteCommand(object source, DataGridCommandEventArgs e)
 		{
+			if(!CanCheck())
+				return;
 			SqlConnection1 = new SqlConnection(ConfigurationSettings.AppSettings["dsn"]);
 			SqlCommand1 = new SqlCommand("sp_delArticle", SqlConnection1);
 			SqlCommand1.CommandType = CommandType.StoredProcedure;

@@ -40,8 +40,7 @@ namespace WebNews.admin
 
 		protected void Page_Load(object sender, System.EventArgs e)
 		{
-			string userclass = (string)Session["userclass"];
-			if (userclass == null || userclass.Trim() != "系统管理员")
+			if (!IsSysAdmin())
 			{
 				Page.Visible = false;
 				return;
@@ -50,6 +49,13 @@ namespace WebNews.admin
 			{
 				getClass();
 			}
+		}
+
+		//只有系统管理员管理分类；每次回发都要检查
+		private bool IsSysAdmin()
+		{
+			string userclass = (string)Session["userclass"];
+			return userclass != null && userclass.Trim() == "系统管理员";
 		}
 
 		private void getClass()
@@ -75,7 +81,7 @@ namespace WebNews.admin
 
 		protected void Submit_Click(object sender, System.EventArgs e)
 		{
-			if (Page.IsValid)
+			if (Page.IsValid && IsSysAdmin())
 			{
 				SqlConnection conn = new SqlConnection(ConfigurationSettings.AppSettings["dsn"]);
 				SqlCommand cmd = new SqlCommand("insert into db_fClass (className, Pwriter, startime, finishtime, ArticleNums, shows) values (@className, @Pwriter, @startime, @finishtime, 0, @shows)", conn);
@@ -141,6 +147,8 @@ namespace WebNews.admin
 
 		protected void MyDataGrid_DeleteCommand(object source, DataGridCommandEventArgs e)
 		{
+			if (!IsSysAdmin())
+				return;
 			SqlConnection conn = new SqlConnection(ConfigurationSettings.AppSettings["dsn"]);
 			SqlCommand cmd = new SqlCommand("delete from db_fClass where classId=@classId", conn);
 			cmd.Parameters.AddWithValue("@classId", MyDataGrid.DataKeys[e.Item.ItemIndex]);
