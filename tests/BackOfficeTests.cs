@@ -170,6 +170,9 @@ public class BackOfficeTests(SiteFixture site)
         Assert.Equal("p" + name, page.Find("input[name=Pwriter]")!.GetAttribute("value"));
         Assert.Equal("1", page.Find("select[name=ddlState] option[selected]")!.GetAttribute("value"));
         Assert.Equal(("2024-01-01", "2024-12-31"), (page.Find("input[name=startime]")!.GetAttribute("value"), page.Find("input[name=finishtime]")!.GetAttribute("value")));
+        // A visitor posting the form changes nothing.
+        await new Browser().Click(page, "Submit", new Dictionary<string, string> { ["Pwriter"] = "visitor" });
+        Assert.Equal("p" + name, (await CategoryRow(browser, classId))!.Children[2].TextContent.Trim());
 
         page = await browser.Click(page, "Submit", new Dictionary<string, string> { ["Pwriter"] = "new" + name });
         Assert.Contains("修改成功!", page.Html);

@@ -3,6 +3,7 @@
  * row by the classId query-string value. Page_Load fills the form fields, Submit_Click writes the
  * posted fields back, and delect_Click removes the row only when its ArticleNums is zero, then
  * returns to admin_class.aspx. Each handler opens its own connection from the "dsn" app setting.
+ * Only the system administrator sees the page or runs its handlers.
  */
 using System;  
 using System.Configuration;
@@ -10,8 +11,20 @@ using System.Data.SqlClient ;
 
 public partial class admin_admin_classEdit : System.Web.UI.Page
 {
+    //分类只由系统管理员修改和删除，和 admin_class.aspx 一样
+    private bool IsSysAdmin()
+    {
+        string userclass = (string)Session["userclass"];
+        return userclass != null && userclass.Trim() == "系统管理员";
+    }
+
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (!IsSysAdmin())
+        {
+            Page.Visible = false;
+            return;
+        }
         if (!IsPostBack)
         {
             string connstr = System.Configuration.ConfigurationSettings.AppSettings["dsn"];
@@ -48,7 +61,7 @@ public partial class admin_admin_classEdit : System.Web.UI.Page
     }
     protected void Submit_Click(object sender, EventArgs e)
     {
-        if (this.Page.IsValid)
+        if (this.Page.IsValid && IsSysAdmin())
         {
             // These values come from posted fields by name, so the form inputs must use exactly
             // these names.
@@ -84,6 +97,8 @@ public partial class admin_admin_classEdit : System.Web.UI.Page
     }
     protected void delect_Click(object sender, EventArgs e)
     {
+        if (!IsSysAdmin())
+            return;
         string nid = Request.QueryString["classId"];
         string connstr = System.Configuration.ConfigurationSettings.AppSettings["dsn"];
         SqlConnection conn = new SqlConnection(connstr);

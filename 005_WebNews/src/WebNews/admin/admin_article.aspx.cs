@@ -85,7 +85,7 @@ namespace WebNews.admin
               String UserClassType=(string)Session["userclass"];
               string classId=Request.QueryString["classId"];
               
-              if(UserClassType.Trim()=="系统管理员")
+              if(UserClassType != null && UserClassType.Trim()=="系统管理员")
               {
                  SqlDataAdapter1.SelectCommand = new System.Data.SqlClient.SqlCommand("SELECT * FROM db_Article where classId=@classId ORDER BY dateandtime DESC", SqlConnection1);
                  SqlDataAdapter1.SelectCommand.Parameters.AddWithValue("@classId", (object)classId ?? DBNull.Value);
@@ -113,7 +113,7 @@ namespace WebNews.admin
 
       //判断管理系统管理员身份，赋予不同的页面访问权力         
         String ss=(string)Session["userclass"];
-        if(ss.Trim()=="系统管理员")
+        if(ss != null && ss.Trim()=="系统管理员")
         Session["classname"]="12";
 
             }
@@ -248,7 +248,7 @@ namespace WebNews.admin
 		protected void LinkButton1_Click(object sender, System.EventArgs e)
 		{
             //同列表一样，只有系统管理员能搜索全部文章
-            if(Page.IsValid==true && ((string)Session["userclass"]).Trim()=="系统管理员")
+            if(Page.IsValid==true && Convert.ToString(Session["userclass"]).Trim()=="系统管理员")
             {
               //新闻搜索代码，用于搜索完成关键字新闻搜索
               SqlConnection1 = new System.Data.SqlClient.SqlConnection(ConfigurationSettings.AppSettings["dsn"]);

@@ -32,11 +32,12 @@ namespace WebNews.admin
 			{
 				String username;
 				username = ((String)(Session["username"])); 
-				if(username.Trim()=="")
+				if(username == null || username.Trim()=="")
 				{
-                    // Only rendering is suppressed; the menu code below still runs on every
-                    // request.
+                    // Nothing is shown to a visitor or a logged-out admin, and the menu is not
+                    // built from their empty rights.
                     Page.Visible = false;
+                    return;
 				}
 			}
 
