@@ -42,8 +42,6 @@ namespace WebNews.admin
 			{
 				//对参数classId进行SQLInject验证过滤
 				int classId = System.Convert.ToInt32( Request.QueryString["classId"] );				
-				string userclass;
-				userclass = ( string)Session["userclass"];
 				if (mayAdd())
 				{				
 					string connectionString = System.Configuration.ConfigurationSettings.AppSettings["dsn"];
