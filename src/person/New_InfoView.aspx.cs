@@ -92,13 +92,9 @@ namespace person
 				Response.Write("<script>alert(\"请输入完整资料!\");</script>");
 			}
 			else{
-				string sqlPGA;
 				SqlConnection conn = DB.createConn();
 				conn.Open();
-				SqlCommand cmd;
-
-					sqlPGA= "Insert into tblNew(题目,内容) values (@title, @content)";
-					cmd = new SqlCommand(sqlPGA,conn);
+					SqlCommand cmd = new SqlCommand("Insert into tblNew(题目,内容) values (@title, @content)",conn);
 					cmd.Parameters.AddWithValue("@title", tbx_pgId.Text.Trim());
 					cmd.Parameters.AddWithValue("@content", tbx_pgName.Text.Trim());
 					cmd.ExecuteNonQuery();

@@ -28,12 +28,12 @@ namespace person
         {
             SqlConnection conn = DB.createConn();
             conn.Open();
-            if(txtUserName.Text.ToString().Length == 0) {       //用户名不能为空，不为空才能进行修改。
+            if(txtUserName.Text.Length == 0) {       //用户名不能为空，不为空才能进行修改。
                 Response.Write("<script>alert('用户名称未填写')</script>");
                 conn.Close();
                 return;
             }
-            if (txtPsw.Text.ToString().Length == 0)
+            if (txtPsw.Text.Length == 0)
             {
                 Response.Write("<script>alert('密码未填写')</script>");
                 conn.Close();

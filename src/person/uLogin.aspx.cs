@@ -24,30 +24,30 @@ namespace person
         }
         protected void Button1_Click(object sender, EventArgs e) {
                 string pass;
-                string b;
+                string kind;
                 if (RabC.Checked)
                 {
-                    b = "1";
+                    kind = "1";
                 }
                 else
                 {
-                    b = "0";
+                    kind = "0";
                 }
                 pass = tpass.Text.Trim();
                 SqlConnection myConn = DB.createConn();
                 myConn.Open();
-                SqlCommand myComm = new SqlCommand("select count(*) from tbluser where username=@username and psw=@userpass and kind=" + b, myConn);
+                SqlCommand myComm = new SqlCommand("select count(*) from tbluser where username=@username and psw=@userpass and kind=" + kind, myConn);
                 myComm.Parameters.Add(new SqlParameter("@username", SqlDbType.VarChar, 20));
                 myComm.Parameters["@username"].Value = tname.Text.Trim();
                 myComm.Parameters.Add(new SqlParameter("@userpass", SqlDbType.VarChar, 50));
                 myComm.Parameters["@userpass"].Value = pass;
                 try
                 {
-                    int icc = Convert.ToInt32(myComm.ExecuteScalar());
-                    if (icc > 0)
+                    int count = Convert.ToInt32(myComm.ExecuteScalar());
+                    if (count > 0)
                     {
                         Session["User"] = tname.Text.Trim(); //如果登录成功注册用户名
-                        Session["kind"] = b; //如果登录成功注册用户类型0学生 1教师
+                        Session["kind"] = kind; //如果登录成功注册用户类型0学生 1教师
                         Response.Write("<script>parent.location.href='Default.aspx';</script>");
                     }
                     else
