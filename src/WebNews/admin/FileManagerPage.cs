@@ -50,16 +50,14 @@ namespace WebNews.admin {
             // so GetFiles returns full paths inside that folder.
             System.IO.Directory.SetCurrentDirectory(Server.MapPath("../upfiles/"));
             string mypath = System.IO.Directory.GetCurrentDirectory();
-            string[] fileName = System.IO.Directory.GetFiles(mypath);
+            string[] fileNames = System.IO.Directory.GetFiles(mypath);
             System.Data.DataTable myDataTable = new System.Data.DataTable();
             myDataTable.Columns.Add(new System.Data.DataColumn("filename", typeof(string)));
             myDataTable.Columns.Add(new System.Data.DataColumn("time", typeof(System.DateTime)));
             myDataTable.Columns.Add(new System.Data.DataColumn("lasttime", typeof(System.DateTime)));
-            foreach (string singleFile in fileName) {
-                string subString = Server.MapPath("../upfiles/");
-                int iLen = subString.Length;
+            foreach (string singleFile in fileNames) {
                 System.Data.DataRow fileRow = myDataTable.NewRow();
-                fileRow[0] = singleFile.Remove(0, iLen);
+                fileRow[0] = singleFile.Remove(0, Server.MapPath("../upfiles/").Length);
                 fileRow[1] = System.IO.File.GetCreationTime(singleFile);
                 fileRow[2] = System.IO.File.GetLastAccessTime(singleFile);
                 myDataTable.Rows.Add(fileRow);

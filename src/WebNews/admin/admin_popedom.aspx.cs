@@ -47,7 +47,7 @@ namespace WebNews.admin
 				SqlConnection1 = new SqlConnection(ConfigurationSettings.AppSettings["dsn"]);
 				SqlCommand1 = new SqlCommand("select username, popedom from db_admin where username = @username", SqlConnection1);
 				SqlCommand1.Parameters.Add("@username", SqlDbType.NVarChar, 50);
-				SqlCommand1.Parameters["@username"].Value = (object)Request.QueryString["username"] ?? "";
+				SqlCommand1.Parameters["@username"].Value = Request.QueryString["username"] ?? "";
 				SqlConnection1.Open();
 				SqlDataReader1 = SqlCommand1.ExecuteReader();
 				if(SqlDataReader1.Read())
@@ -83,7 +83,7 @@ namespace WebNews.admin
 			SqlCommand1.Parameters.Add("@popedom", SqlDbType.NVarChar, 200);
 			SqlCommand1.Parameters["@popedom"].Value = popedom;
 			SqlCommand1.Parameters.Add("@username", SqlDbType.NVarChar, 50);
-			SqlCommand1.Parameters["@username"].Value = (object)Request.QueryString["username"] ?? "";
+			SqlCommand1.Parameters["@username"].Value = Request.QueryString["username"] ?? "";
 			try
 			{
 				SqlConnection1.Open();
