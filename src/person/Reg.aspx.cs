@@ -25,19 +25,19 @@ namespace person
             {
                 conn.Open();
 
-                if (txtUserName.Text.ToString().Length == 0)
+                if (txtUserName.Text.Length == 0)
                 {
                     Response.Write("<script>alert('用户名称未填写')</script>");
                     return;
                 }
 
-                if (txtPsw.Text.ToString().Length == 0)
+                if (txtPsw.Text.Length == 0)
                 {
                     Response.Write("<script>alert('密码未填写')</script>");
                     return;
                 }
 
-                if (txtPsw.Text.ToString() != txtPsw1.Text.ToString())
+                if (txtPsw.Text != txtPsw1.Text)
                 {
                     Response.Write("<script>alert('二次密码输入不正确')</script>");
                     return;
@@ -61,7 +61,7 @@ namespace person
                 cmd.ExecuteNonQuery();
             }
 
-            Session["User"] = txtUserName.Text.ToString();
+            Session["User"] = txtUserName.Text;
             Session["kind"] = kind;
             Response.Write("<script>alert('注册成功')</script>");
             Response.Write("<script>location.href='Default.aspx';</script>");
