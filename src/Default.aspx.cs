@@ -94,10 +94,8 @@ public partial class _Default : System.Web.UI.Page
 	{
 		int num = 0;  
 		int next= 0;  
-		char word;
-		foreach(char temp in str)
+		foreach(char word in str)
 		{
-			word = temp;
 			if(word >127)
 				num += 2;
 			else

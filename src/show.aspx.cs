@@ -179,7 +179,7 @@ public class show : System.Web.UI.Page, IRequiresSessionState {
 	#endregion
 
 	#region 规定服务器控件
-	protected void xxxx(object sender, System.Web.UI.WebControls.DataGridItemEventArgs e)
+	protected void MyDataGrid_ItemDataBound(object sender, System.Web.UI.WebControls.DataGridItemEventArgs e)
 		{
 		}
 	protected void Adrot1_Load(object sender, System.EventArgs e)

@@ -19,7 +19,7 @@
             <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="keyword" ErrorMessage="请输入关键字" />
             <asp:Label ID="Label3" runat="server" Visible="False" />
         </p>
-        <asp:DataGrid ID="MyDataGrid" runat="server" AutoGenerateColumns="False" AllowPaging="True" OnItemDataBound="xxxx">
+        <asp:DataGrid ID="MyDataGrid" runat="server" AutoGenerateColumns="False" AllowPaging="True" OnItemDataBound="MyDataGrid_ItemDataBound">
             <Columns>
                 <asp:HyperLinkColumn HeaderText="课件名称" DataTextField="title" DataNavigateUrlField="articleid" DataNavigateUrlFormatString="list.aspx?articleid={0}" />
                 <asp:BoundColumn HeaderText="作者" DataField="writer" />

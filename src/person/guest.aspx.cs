@@ -49,7 +49,7 @@ namespace person
         {
             this.Panel1.Visible = false;
             this.Panel2.Visible = true;
-            this.tbtime.Text = Convert.ToString(DateTime.Now.ToShortDateString());
+            this.tbtime.Text = DateTime.Now.ToShortDateString();
             this.btly.Visible = false;
         }
 
@@ -67,10 +67,9 @@ namespace person
         {
             try
             {
-                string str3 = this.HTMLEncode(this.tbname.Text);
-                string str4 = this.HTMLEncode(this.tbtitle.Text);
-                string str5 = this.tbtime.Text;
-                string str6 = this.HTMLEncode(this.tbly.Text);
+                string name = this.HTMLEncode(this.tbname.Text);
+                string title = this.HTMLEncode(this.tbtitle.Text);
+                string content = this.HTMLEncode(this.tbly.Text);
                 string cmdText = "insert into guest values (";
                 cmdText = cmdText + "@name,";
                 cmdText = cmdText + "@content,";
@@ -79,14 +78,14 @@ namespace person
                 cmdText = cmdText + "@title,";
                 cmdText = cmdText + "@user,";
                 cmdText = cmdText + "@toUser)";
-                DateTime time = Convert.ToDateTime(str5);
+                DateTime time = Convert.ToDateTime(this.tbtime.Text);
                 SqlConnection connection = DB.createConn();
                 connection.Open();
                 SqlCommand command = new SqlCommand(cmdText, connection);
-                command.Parameters.AddWithValue("@name", str3);
-                command.Parameters.AddWithValue("@content", str6);
+                command.Parameters.AddWithValue("@name", name);
+                command.Parameters.AddWithValue("@content", content);
                 command.Parameters.AddWithValue("@time", time);
-                command.Parameters.AddWithValue("@title", str4);
+                command.Parameters.AddWithValue("@title", title);
                 command.Parameters.AddWithValue("@user", Convert.ToString(this.Session["User"]));
                 command.Parameters.AddWithValue("@toUser", Convert.ToString(this.Session["toUser"]));
                 command.ExecuteNonQuery();
@@ -106,16 +105,11 @@ namespace person
         {
             str = str.Replace(">", "&gt;");
             str = str.Replace("<", "&lt;");
-            char ch = ' ';
-            str = str.Replace(ch.ToString(), "&nbsp;");
-            ch = '"';
-            str = str.Replace(ch.ToString(), "&quot;");
-            ch = '\'';
-            str = str.Replace(ch.ToString(), "&#39;");
-            ch = '\r';
-            str = str.Replace(ch.ToString(), "");
-            ch = '\n';
-            str = str.Replace(ch.ToString(), "<BR> ");
+            str = str.Replace(" ", "&nbsp;");
+            str = str.Replace("\"", "&quot;");
+            str = str.Replace("'", "&#39;");
+            str = str.Replace("\r", "");
+            str = str.Replace("\n", "<BR> ");
             return str;
         }
 
@@ -132,14 +126,11 @@ namespace person
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (base.IsPostBack)
-            {
-            }
-            else
+            if (!base.IsPostBack)
             {
                 this.Panel1.Visible = false;
                 this.Panel2.Visible = true;
-                this.tbtime.Text = Convert.ToString(DateTime.Now.ToShortDateString());
+                this.tbtime.Text = DateTime.Now.ToShortDateString();
                 this.btly.Visible = false;
                 this.Label4.Text = "1";
                 this.toUser = base.Request.Params["toUser"];

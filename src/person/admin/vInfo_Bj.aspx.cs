@@ -20,10 +20,7 @@ namespace person.admin
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (base.IsPostBack)
-            {
-            }
-            else
+            if (!base.IsPostBack)
             {
                 this.BindGrid();
             }
