@@ -487,7 +487,7 @@ namespace ASP {
             this.__BuildControl__control31(__ctrl.PagerStyle);
             __ctrl.CancelCommand += new System.Web.UI.WebControls.DataGridCommandEventHandler(this.MyDataGrid_CancelCommand);
             __ctrl.DeleteCommand += new System.Web.UI.WebControls.DataGridCommandEventHandler(this.MyDataGrid_DeleteCommand);
-            __ctrl.ItemDataBound += new System.Web.UI.WebControls.DataGridItemEventHandler(this.aaabbb);
+            __ctrl.ItemDataBound += new System.Web.UI.WebControls.DataGridItemEventHandler(this.MyDataGrid_ItemDataBound);
             return __ctrl;
         }
         

@@ -73,7 +73,6 @@ namespace WebNews.admin
             SqlCommand1.CommandType = CommandType.StoredProcedure;
             SqlCommand1.Parameters.Add(new System.Data.SqlClient.SqlParameter("@username", SqlDbType.Char,200));
             
-            string username=(string)Session["User"];
             SqlCommand1.Parameters["@username"].Value = (string)Session["User"];
            
     
@@ -131,7 +130,6 @@ namespace WebNews.admin
             SqlCommand1.Parameters.Add("@className",System.Data.SqlDbType.Char,200);
             SqlCommand1.Parameters["@className"].Value=Label1.Text.Trim();
 
-             string me = (string)Session["User"];
             try
             {
                 SqlConnection1.Open();
@@ -150,19 +148,19 @@ namespace WebNews.admin
         private void addArticle() 
         {
             string filename="";
-            string filename1="";
+            string extension="";
             filename=Upload.PostedFile.FileName;
       
             filename=filename.Substring(filename.LastIndexOfAny(new char[]{'\\','/',':'})+1);
             
             System.DateTime Now=System.DateTime.Now;//获取当前系统时间
             Random Ran = new Random();
-            string mm =Now.Year.ToString()
+            string nowdate =Now.Year.ToString()
               +Now.Month.ToString()+Now.Day.ToString()
               +Now.Hour.ToString()+Now.Minute.ToString()+Now.Second.ToString();
-            filename="\\"+mm+Ran.Next(1000).ToString()+filename;
+            filename="\\"+nowdate+Ran.Next(1000).ToString()+filename;
             
-            filename1 = Path.GetExtension(filename.TrimEnd('.', ' '));
+            extension = Path.GetExtension(filename.TrimEnd('.', ' '));
              
             SqlConnection1 = new System.Data.SqlClient.SqlConnection(ConfigurationSettings.AppSettings["dsn"]);
                 
@@ -198,10 +196,9 @@ namespace WebNews.admin
             //在存储过程中增加文件名
             SqlCommand1.Parameters.Add(new System.Data.SqlClient.SqlParameter("@fileName", SqlDbType.VarChar,200));
             SqlCommand1.Parameters["@fileName"].Value =filename;
-            string me = (string)Session["userclass"];
             SqlCommand1.Parameters["@checkup"].Value =1;
       //判断"." 只能发送非程序文件
-            if(IsExecutableExtension(filename1))
+            if(IsExecutableExtension(extension))
             {
                 myLabel.Text="您选的类型错误";
                 SqlConnection1.Close();
@@ -245,7 +242,6 @@ namespace WebNews.admin
             if(Page.IsValid==true)
             {
               addArticle();
-              string me=(string)Session["userclass"];
                 if (myLabel.Text != "添加信息成功") return;
                 addhints();
                 addClassNum();

@@ -127,8 +127,6 @@ namespace WebNews.admin
 			SqlCommand1.CommandType = CommandType.StoredProcedure;
 			SqlCommand1.Parameters.Add(new SqlParameter("@className", SqlDbType.Char, 200)); 
 			SqlCommand1.Parameters["@className"].Value = Label1.Text.Trim();  
-			string userName;
-			userName = ( string)Session["username"];
 		
 		
 			try

@@ -137,7 +137,7 @@ namespace WebNews.admin
 				
 				SqlConnection1 = new SqlConnection(System.Configuration.ConfigurationSettings.AppSettings["dsn"]);	
 				
-				int DAOrXiao;
+				int result;
 			   if (Upload.PostedFile.ContentLength>0)
 				{
 					SqlCommand1=new SqlCommand("sp_updateArticle",SqlConnection1);
@@ -184,9 +184,9 @@ namespace WebNews.admin
 				try
 				{
 					SqlConnection1.Open();
-					DAOrXiao=SqlCommand1.ExecuteNonQuery();
+					result=SqlCommand1.ExecuteNonQuery();
 					
-					if(DAOrXiao>0) 
+					if(result>0) 
 					{
 						myLabel.Text = "修改信息成功";
 					}

@@ -131,7 +131,7 @@ namespace WebNews.admin
 		}
 
 		//每行的下拉框显示该分类的状态（0 在前台显示，1 在后台显示）
-		protected void aaabbb(object sender, DataGridItemEventArgs e)
+		protected void MyDataGrid_ItemDataBound(object sender, DataGridItemEventArgs e)
 		{
 			if (e.Item.ItemType == ListItemType.Item || e.Item.ItemType == ListItemType.AlternatingItem)
 			{

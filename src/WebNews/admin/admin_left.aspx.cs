@@ -73,19 +73,19 @@ namespace WebNews.admin
          /// True when either flag equals exactly 1 or the trimmed class is the administrator name;
          /// for example, (0, 1, anything) gives true and (2, 0, "x") gives false.
          /// </summary>
-         public bool userAddPower(int i, int j, String a)
+         public bool userAddPower(int addnews, int addnchk, String userclass)
         {
-            a = a.Trim();
-            if (i == 1 || j == 1 || a == "系统管理员") 
+            userclass = userclass.Trim();
+            if (addnews == 1 || addnchk == 1 || userclass == "系统管理员") 
                 return true;
             else
                 return false;
         }
 
-         public bool userManagePower(int i, String a)
+         public bool userManagePower(int i, String userclass)
          {
-             a = a.Trim();
-             if (i == 1 || a == "系统管理员")
+             userclass = userclass.Trim();
+             if (i == 1 || userclass == "系统管理员")
                  return true;
              else
                  return false;
@@ -95,10 +95,10 @@ namespace WebNews.admin
           /// Trimming first means " 系统管理员 " still matches; the comparison is otherwise exact and
           /// ordinal.
           /// </summary>
-          public bool validateUserClass(String a)
+          public bool validateUserClass(String userclass)
          {
-             a = a.Trim();
-             if (a == "系统管理员")
+             userclass = userclass.Trim();
+             if (userclass == "系统管理员")
                  return true;
              else
                  return false;

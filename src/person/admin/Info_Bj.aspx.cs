@@ -72,10 +72,7 @@ namespace person.admin
 			
 			if(CheckPut())
 			{
-                string f = dL.Text;
-                string[] ssSub;
-                char[] charSeparatorS={'-'};
-                ssSub = f.Split(charSeparatorS);
+                string[] ssSub = dL.Text.Split('-');
                 string update="Update 培训班信息 set 名字=@name,科目ID=@subjectId where id=@id";
 				ExeSql(update,
 					new SqlParameter("@name", txtTitle.Text.Trim()),
@@ -89,11 +86,7 @@ namespace person.admin
 
 		protected void AddButton_Click(object sender, System.EventArgs e)
 		{
-            string f;
-            f = dL.Text;
-            string[] ssSub;
-            char[] charSeparatorS={'-'};
-            ssSub = f.Split(charSeparatorS);
+            string[] ssSub = dL.Text.Split('-');
 
 			
 			 if(CheckPut()) 

@@ -42,10 +42,10 @@ namespace person.admin {
                     ExeSql(sql, new System.Data.SqlClient.SqlParameter("@id", Request.Params["Editid"]));
                 }
 
-                string str2 = "select * from qry培训班";
+                string strSql = "select * from qry培训班";
                 System.Data.SqlClient.SqlConnection Conn = person.admin.DB.createConn();
                 System.Data.SqlClient.SqlDataAdapter objCmd;
-                objCmd = new System.Data.SqlClient.SqlDataAdapter(str2, Conn);
+                objCmd = new System.Data.SqlClient.SqlDataAdapter(strSql, Conn);
 
                 System.Data.DataSet ds;
                 ds = new System.Data.DataSet();
@@ -55,8 +55,8 @@ namespace person.admin {
  + "-" + dr["授课教师"].ToString() + "-" + dr["开课时间"].ToString());
                 }
                 //<-------载入教师列表--------->
-                str2 = "select * from tblUser";
-                objCmd = new System.Data.SqlClient.SqlDataAdapter(str2, Conn);
+                strSql = "select * from tblUser";
+                objCmd = new System.Data.SqlClient.SqlDataAdapter(strSql, Conn);
                 ds = new System.Data.DataSet();
                 objCmd.Fill(ds, "tblUser");
                 foreach(System.Data.DataRow dr in ds.Tables[0].Rows) {

@@ -7,7 +7,7 @@ namespace person.admin
 	using System.Web.UI.HtmlControls;
 	
 	/// <summary>
-	///		admin_re 的摘要说明。
+	///		admin_v_re 的摘要说明。
 	/// </summary>
 	public partial class admin_v_re : System.Web.UI.Page
 	{
